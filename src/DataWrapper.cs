@@ -8,6 +8,8 @@ using System.Data.SqlClient;
 using System.Runtime.InteropServices;
 using Object = System.Object;
 
+namespace Anonymous;
+
 /////////////////////////////////////////////////////////////////////////
 
 unsafe internal partial class Module
@@ -33,20 +35,20 @@ unsafe internal partial class Module
     /// </summary>
     public static int GetStringCollectionCount( CMStringCollection* self )
     {
-        int result = ayj(self).Count;
+        int result = GetStringCollection(self).Count;
         return result;
     }
 
 	public static int GetStringCollectionIsReadOnly(CMStringCollection* self)
 	{
- 		bool result = ayj(self).IsReadOnly;
+ 		bool result = GetStringCollection(self).IsReadOnly;
 		// Booleans cross to native callers as int: 1 for true, 0 for false, never another value.
 		return (result? 1 : 0);
 	}
 
 	public static int GetStringCollectionIsSynchronized(CMStringCollection* self)
 	{
- 		bool result = ayj(self).IsSynchronized;
+ 		bool result = GetStringCollection(self).IsSynchronized;
 		return (result? 1 : 0);
 	}
 
@@ -208,7 +210,7 @@ unsafe internal partial class Module
 	{
  		// Unlike the Construct methods, this writes into an already constructed wrapper instead of
  		// initialising a new one.
- 		ahx((z*)self, (object)value);
+ 		RootAssign((z*)self, (object)value);
 		return self;
 	}
 
@@ -368,7 +370,7 @@ unsafe internal partial class Module
 
 	public static CMOleDbConnection* SetOleDbConnection(CMOleDbConnection* self, OleDbConnection value)
 	{
- 		ahx((z*)self, (object)value);
+ 		RootAssign((z*)self, (object)value);
 		return self;
 	}
 
@@ -380,7 +382,7 @@ unsafe internal partial class Module
 
 	public static CMOleDbCommand* SetOleDbCommand(CMOleDbCommand* self, OleDbCommand value)
 	{
- 		ahx((z*)self, (object)value);
+ 		RootAssign((z*)self, (object)value);
 		return self;
 	}
 
@@ -398,7 +400,7 @@ unsafe internal partial class Module
 
 	public static CMOleDbDataAdapter* SetOleDbDataAdapter(CMOleDbDataAdapter* self, OleDbDataAdapter value)
 	{
- 		ahx((z*)self, (object)value);
+ 		RootAssign((z*)self, (object)value);
 		return self;
 	}
 
@@ -416,7 +418,6 @@ unsafe internal partial class Module
 
 /////////////////////////////////////////////////////////////////////////
 
-[System.Runtime.CompilerServices.RequiredAttributeAttribute( typeof( __boxed_System_Int32 ) )]
 internal class __boxed_System_Int32
 {
     public int value;

@@ -2,8 +2,6 @@ using ATL;
 using CDSCLib;
 using MDMLib;
 using MROLEDBLib;
-using MRSCRIPTLib;
-using SPSSMR.Data.Datasource;
 using SPSSMR.Data.Transformations;
 using std;
 using System;
@@ -19,6 +17,8 @@ using System.Runtime.Remoting.Activation;
 using System.Runtime.Remoting.Contexts;
 using System.Runtime.Remoting.Services;
 using System.Security;
+
+namespace Anonymous;
 
 internal partial class Module
 {
@@ -125,6 +125,12 @@ internal partial class Module
     {
         Module.aee(c).UseShellExecute = b;
     }
+    public static unsafe CMProcess* aep(CMProcessStartInfo* b, CMProcess* c)
+    {
+        // Starts a process from the start info and wraps it in the caller's c, released with aer.
+        Module.aef(c, Process.Start(Module.aee(b)));
+        return c;
+    }
     public static unsafe void aeq(CMProcessStartInfo* b)
     {
         Module.zs((CMObject*)b);
@@ -143,6 +149,24 @@ internal partial class Module
     {
         // The window handle is narrowed to 32 bits; a process without a main window gives 0.
         return (int)Module.aei(b).MainWindowHandle;
+    }
+    public static unsafe ProcessStartInfo NewProcessStartInfo(sbyte* fileName, sbyte* arguments)
+    {
+        return new ProcessStartInfo(new string(fileName), new string(arguments));
+    }
+    [SpecialName]
+    public static unsafe std.bl* afd(std.bl* b, Process[] processes)
+    {
+        // One slot is bought for each process, and each wrapper is constructed in place in order.
+        if (Module.afo(b, (uint)processes.Length))
+        {
+            foreach (Process process in processes)
+            {
+                Module.aef((CMProcess*)*(int*)((long)b + 8), process);
+                *(int*)((long)b + 8) += 4;
+            }
+        }
+        return b;
     }
     public static unsafe std.bl* aeu(std.bl* b)
     {
@@ -270,6 +294,10 @@ internal partial class Module
         }
         return result;
     }
+    public static unsafe void afq(std.bl* b)
+    {
+        throw new InvalidOperationException("vector<T> too long");
+    }
     public static unsafe CMProcess* afp(std.bl* b, CMProcess* _Ptr, uint _Count, CMProcess* _Val)
     {
         Module.agf(_Ptr, _Count, _Val, (std.bm*)b);
@@ -331,6 +359,11 @@ internal partial class Module
         _Nonscalar_ptr_iterator_tag result = default(_Nonscalar_ptr_iterator_tag);
         return result;
     }
+    public static unsafe void afe(CMProcess* _First, CMProcess* _Last, std.bm* _Al)
+    {
+        _Nonscalar_ptr_iterator_tag tag = Module.agc(&_First, &_Last);
+        Module.afe(_First, _Last, _Al, tag);
+    }
     public static unsafe void afe(CMProcess* _First, CMProcess* _Last, std.bm* _Al, _Nonscalar_ptr_iterator_tag tag)
     {
         // Each 4-byte slot from first up to last is destroyed in turn; an empty range does
@@ -354,6 +387,39 @@ internal partial class Module
         // The request is count times 4 in unsigned 32-bit arithmetic, so counts above the limit
         // from afv would wrap to a short block.
         return (CMProcess*)Module.@new(_Count * 4U);
+    }
+    public static unsafe void agf(CMProcess* _Ptr, uint _Count, CMProcess* _Val, std.bm* _Al)
+    {
+        // Constructs exactly _Count copies of the value; a count of 0 writes nothing.
+        for (; 0U < _Count; _Count--, _Ptr = (CMProcess*)((long)_Ptr + 4))
+        {
+            Module.ags(_Al, _Ptr, _Val);
+        }
+    }
+    public static unsafe CMProcess* agl(std.bl.const_iterator _First, std.bl.const_iterator _Last, CMProcess* _Ptr, std.bm* _Al)
+    {
+        // Copies each element of the range into raw storage and returns one past the last written.
+        for (; Module.ahb(&_First, &_Last); Module.aha(&_First), _Ptr = (CMProcess*)((long)_Ptr + 4))
+        {
+            Module.ags(_Al, _Ptr, Module.agz(&_First));
+        }
+        return _Ptr;
+    }
+    public static unsafe CMProcess* agm(std.bl.iterator _First, std.bl.iterator _Last, CMProcess* _Ptr, std.bm* _Al)
+    {
+        for (; Module.ahb((std.bl.const_iterator*)&_First, (std.bl.const_iterator*)&_Last); Module.ahd(&_First), _Ptr = (CMProcess*)((long)_Ptr + 4))
+        {
+            Module.ags(_Al, _Ptr, Module.ahc(&_First));
+        }
+        return _Ptr;
+    }
+    public static unsafe CMProcess* ago(CMProcess* _First, CMProcess* _Last, CMProcess* _Ptr, std.bm* _Al)
+    {
+        for (; (long)_First != (long)_Last; _First = (CMProcess*)((long)_First + 4), _Ptr = (CMProcess*)((long)_Ptr + 4))
+        {
+            Module.ags(_Al, _Ptr, _First);
+        }
+        return _Ptr;
     }
     public static unsafe CMProcess* agh(std.bl* b, CMProcess* _First, CMProcess* _Last, CMProcess* _Ptr)
     {
@@ -407,6 +473,15 @@ internal partial class Module
     public static unsafe void ags(std.bm* b, CMProcess* _Ptr, CMProcess* _Val)
     {
         Module.agy(_Ptr, _Val);
+    }
+    public static unsafe void agy(CMProcess* _Ptr, CMProcess* _Val)
+    {
+        // The placement form of new allocates nothing; a null slot gets no copy.
+        void* slot = Module.@new(4U, (void*)_Ptr);
+        if (slot != null)
+        {
+            Module.aef((CMProcess*)slot, _Val);
+        }
     }
     public static unsafe _Nonscalar_ptr_iterator_tag agt(std.bl.const_iterator* iterator, CMProcess** pointer)
     {
@@ -600,6 +675,12 @@ internal partial class Module
         Module.acm((ac*)b, o);
         return b;
     }
+    [SpecialName]
+    public static unsafe CMVariable* aae(CMVariable* b, MDMLib.Variable o)
+    {
+        Module.ack((ab*)b, o);
+        return b;
+    }
     public static unsafe MDMLib.VariableInstance aic(CMVariableInstance* b)
     {
         return Module.ajf((ac*)b);
@@ -714,6 +795,13 @@ internal partial class Module
     }
     [SpecialName]
     public static unsafe ac* acm(ac* b, MDMLib.VariableInstance t)
+    {
+        int handle = GCHandle.ToIntPtr(GCHandle.Alloc(t)).ToInt32();
+        *(int*)b = handle;
+        return b;
+    }
+    [SpecialName]
+    public static unsafe ab* ack(ab* b, MDMLib.Variable t)
     {
         int handle = GCHandle.ToIntPtr(GCHandle.Alloc(t)).ToInt32();
         *(int*)b = handle;

@@ -5,6 +5,8 @@ using ATL;
 using ATL._ATL_SAFE_ALLOCA_IMPL;
 using std;
 
+namespace Anonymous;
+
 static partial class Module
 {
 	public static unsafe void* yq(uint nBytes)
@@ -135,7 +137,7 @@ static partial class Module
 	{
         // Only the part that starts 20 bytes into the archive is initialised, and arSrc is not
         // read.
-        bat((ATL.k*) (((char*) __result) + 20));
+        bat((ATL.k*) (((byte*) __result) + 20));
 		return __result;
 	}
 
@@ -668,7 +670,7 @@ static partial class Module
 		// Storage must point at the inline buffer before ado runs, because ado only replaces it
 		// for strings over 128 bytes.
 		__result->m_pStorage = (int) &__result->m_pBuffer;
-		ado(__result, psz, yw());
+		ado(__result, psz, yu());
 		return __result;
 	}
 
@@ -1252,7 +1254,7 @@ static partial class Module
 	public static unsafe void* adq(f.CAtlSafeAllocBufferNode* pNode)
 	{
 		void* functionReturnValue = default(void*);
-        functionReturnValue = (void*) (((char*) pNode) + 8);
+        functionReturnValue = (void*) (((byte*) pNode) + 8);
 		return functionReturnValue;
 	}
 
@@ -1286,7 +1288,7 @@ static partial class Module
 	public static unsafe sbyte* adv(std.logic_error* __this)
 	{
 		sbyte* functionReturnValue = default(sbyte*);
-		functionReturnValue = (sbyte*) (bbc((x*) (((char*) __this) + 12)));
+		functionReturnValue = (sbyte*) (bbc((x*) (((byte*) __this) + 12)));
 		return functionReturnValue;
 	}
 

@@ -390,6 +390,32 @@ namespace Anonymous {
             Anonymous.Module.ans(@this, stream);
         }
         
+        public static unsafe void ans(RemoteODBCRequest* @this, VStream* stream) {
+            uint typeId = Anonymous.Module.ano();
+            stream->Write(&typeId, 4);
+        }
+        
+        private static readonly global::System.IntPtr s_requestClassName = global::System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi("RemoteODBCRequest");
+        
+        private static readonly global::System.IntPtr s_responseClassName = global::System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi("RemoteODBCResponse");
+        
+        /// <summary>
+        /// The class name, as text that lives as long as the module.
+        /// </summary>
+        public static unsafe sbyte* ant() {
+            return (sbyte*)s_requestClassName;
+        }
+        
+        /// <summary>
+        /// Reads a request back. A stream written for another type is refused.
+        /// </summary>
+        public static unsafe void bet(RemoteODBCRequest* @this, VStream* stream) {
+            uint typeId;
+            stream->Read(&typeId, 4);
+            if (typeId != Anonymous.Module.ano())
+                throw new global::System.IO.InvalidDataException("The stream does not hold a RemoteODBCRequest.");
+        }
+        
         public static unsafe sbyte* anr(RemoteODBCRequest* @this) {
             sbyte* result = (sbyte*)Anonymous.Module.ant();
             return result;
@@ -417,6 +443,27 @@ namespace Anonymous {
         
         public static unsafe void aob(RemoteODBCResponse* @this, VStream* stream) {
             Anonymous.Module.aod(@this, stream);
+        }
+        
+        /// <summary>
+        /// Writes the type id, then the return code.
+        /// </summary>
+        public static unsafe void aod(RemoteODBCResponse* @this, VStream* stream) {
+            uint typeId = Anonymous.Module.anz();
+            stream->Write(&typeId, 4);
+            stream->Write(&@this->m_retCode, 2);
+        }
+        
+        public static unsafe sbyte* aoe() {
+            return (sbyte*)s_responseClassName;
+        }
+        
+        public static unsafe void bew(RemoteODBCResponse* @this, VStream* stream) {
+            uint typeId;
+            stream->Read(&typeId, 4);
+            if (typeId != Anonymous.Module.anz())
+                throw new global::System.IO.InvalidDataException("The stream does not hold a RemoteODBCResponse.");
+            stream->Read(&@this->m_retCode, 2);
         }
         
         public static unsafe sbyte* aoc(RemoteODBCResponse* @this) {
@@ -879,6 +926,14 @@ namespace Anonymous {
             return result ? 1 : 0;
         }
         
+        public static unsafe Regex NewRegex(sbyte* s) {
+            return new Regex(new string(s));
+        }
+        
+        public static unsafe Regex arh(sbyte* s, int opt) {
+            return new Regex(new string(s), (RegexOptions)opt);
+        }
+        
         [global::System.Runtime.CompilerServices.SpecialName]
         public static unsafe CMRegex* alk(CMRegex* @this, sbyte* s) {
             // The Regex built from s is stored in this wrapper and reused by every instance match,
@@ -1092,6 +1147,36 @@ namespace Anonymous {
             cleanup_state |= 1;
             std.ez* result = __result;
             return result;
+        }
+        
+        /// <summary>
+        /// Constructs the vector in the caller's memory with one CString for each item, in order.
+        /// </summary>
+        [global::System.Runtime.CompilerServices.SpecialName]
+        public static unsafe std.ey* asg(std.ey* @this, string[] items) {
+            if (Anonymous.Module.BstrVectorBuy(@this, (uint)items.Length)) {
+                foreach (string item in items) {
+                    ATL.k* slot = (ATL.k*)*(int*)((nint)@this + 8L);
+                    Anonymous.Module.bat(slot);
+                    Anonymous.Module.ads(slot, item);
+                    *(int*)((nint)@this + 8L) += 4;
+                }
+            }
+            
+            return @this;
+        }
+        
+        [global::System.Runtime.CompilerServices.SpecialName]
+        public static unsafe std.ez* ash(std.ez* @this, int[] items) {
+            if (Anonymous.Module.IntVectorBuy(@this, (uint)items.Length)) {
+                foreach (int item in items) {
+                    int value = item;
+                    Anonymous.Module.IntConstruct((int*)*(int*)((nint)@this + 8L), &value);
+                    *(int*)((nint)@this + 8L) += 4;
+                }
+            }
+            
+            return @this;
         }
         
         public static unsafe ATL.k* arw(CMRegex* @this, ATL.k* what, int i) {

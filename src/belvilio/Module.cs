@@ -1,4 +1,4 @@
-namespace belvilio;
+namespace Anonymous;
 using System;
 using System.Runtime.CompilerServices;
 
@@ -57,6 +57,12 @@ internal partial class Module
    public static unsafe void BstrVectorDestroyRange(std.ey* vector, ATL.k* _First, ATL.k* _Last)
    {
       asi(_First, _Last, (std.fa*)vector);
+   }
+
+   public static unsafe void asi(ATL.k* _First, ATL.k* _Last, std.fa* _Al)
+   {
+      std._Nonscalar_ptr_iterator_tag category = BstrPointerCategory(&_First, &_Last);
+      BstrDestroyRange(_First, _Last, _Al, category);
    }
 
    public static unsafe void BstrAllocatorDeallocate(std.fa* allocator, ATL.k* _Ptr, uint count)
@@ -184,6 +190,11 @@ internal partial class Module
       return bought != 0;
    }
 
+   public static unsafe void asy(std.ey* vector)
+   {
+      throw new InvalidOperationException("vector<T> too long");
+   }
+
    public static unsafe ATL.k* BstrVectorUninitializedFill(std.ey* vector, ATL.k* _Ptr, uint _Count, ATL.k* _Val)
    {
       auj(_Ptr, _Count, _Val, (std.fa*)vector);
@@ -309,6 +320,11 @@ internal partial class Module
       }
 
       return bought != 0;
+   }
+
+   public static unsafe void atk(std.ez* vector)
+   {
+      throw new InvalidOperationException("vector<T> too long");
    }
 
    public static unsafe int* IntVectorUninitializedFill(std.ez* vector, int* _Ptr, uint _Count, int* _Val)
@@ -480,6 +496,69 @@ internal partial class Module
       return end;
    }
 
+   public static unsafe void auj(ATL.k* _Ptr, uint _Count, ATL.k* _Val, std.fa* _Al)
+   {
+      // Constructs exactly _Count copies of the text; a count of 0 writes nothing.
+      for (; 0u < _Count; _Count = _Count - 1u, _Ptr = (ATL.k*)((nint)_Ptr + 4))
+      {
+         BstrAllocatorConstructAt(_Al, _Ptr, _Val);
+      }
+   }
+
+   /// <summary>
+   /// The unchecked copies construct each element of the range in raw storage from _Ptr on, and
+   /// return one past the last element written.
+   /// </summary>
+   public static unsafe ATL.k* auu(std.ey.const_iterator _First, std.ey.const_iterator _Last, ATL.k* _Ptr, std.fa* _Al)
+   {
+      for (; BstrConstIteratorNotEquals(&_First, &_Last); BstrConstIteratorIncrement(&_First), _Ptr = (ATL.k*)((nint)_Ptr + 4))
+      {
+         BstrAllocatorConstructAt(_Al, _Ptr, BstrConstIteratorDereference(&_First));
+      }
+
+      return _Ptr;
+   }
+
+   public static unsafe ATL.k* auv(std.ey.iterator _First, std.ey.iterator _Last, ATL.k* _Ptr, std.fa* _Al)
+   {
+      for (; BstrConstIteratorNotEquals((std.ey.const_iterator*)&_First, (std.ey.const_iterator*)&_Last); BstrIteratorIncrement(&_First), _Ptr = (ATL.k*)((nint)_Ptr + 4))
+      {
+         BstrAllocatorConstructAt(_Al, _Ptr, BstrIteratorDereference(&_First));
+      }
+
+      return _Ptr;
+   }
+
+   public static unsafe int* auw(std.ez.const_iterator _First, std.ez.const_iterator _Last, int* _Ptr, std.fb* _Al)
+   {
+      for (; IntConstIteratorNotEquals(&_First, &_Last); IntConstIteratorIncrement(&_First), _Ptr = (int*)((nint)_Ptr + 4))
+      {
+         IntAllocatorConstructAt(_Al, _Ptr, IntConstIteratorDereference(&_First));
+      }
+
+      return _Ptr;
+   }
+
+   public static unsafe int* aux(std.ez.iterator _First, std.ez.iterator _Last, int* _Ptr, std.fb* _Al)
+   {
+      for (; IntConstIteratorNotEquals((std.ez.const_iterator*)&_First, (std.ez.const_iterator*)&_Last); IntIteratorIncrement(&_First), _Ptr = (int*)((nint)_Ptr + 4))
+      {
+         IntAllocatorConstructAt(_Al, _Ptr, IntIteratorDereference(&_First));
+      }
+
+      return _Ptr;
+   }
+
+   public static unsafe ATL.k* ava(ATL.k* _First, ATL.k* _Last, ATL.k* _Ptr, std.fa* _Al)
+   {
+      for (; (nint)_First != (nint)_Last; _First = (ATL.k*)((nint)_First + 4), _Ptr = (ATL.k*)((nint)_Ptr + 4))
+      {
+         BstrAllocatorConstructAt(_Al, _Ptr, _First);
+      }
+
+      return _Ptr;
+   }
+
    public static unsafe ATL.k* BstrAllocate(uint _Count, ATL.k* hint)
    {
       // The size is _Count * 4 in 32-bit arithmetic. Callers keep _Count at or below the max size
@@ -601,6 +680,16 @@ internal partial class Module
    public static unsafe void BstrAllocatorConstructAt(std.fa* allocator, ATL.k* _Ptr, ATL.k* _Val)
    {
       avs(_Ptr, _Val);
+   }
+
+   public static unsafe void avs(ATL.k* _Ptr, ATL.k* _Val)
+   {
+      // As in IntConstruct, a null slot gets no copy.
+      void* slot = @new(4u, (void*)_Ptr);
+      if (slot != null)
+      {
+         bav((ATL.k*)slot, _Val);
+      }
    }
 
    public static unsafe std._Nonscalar_ptr_iterator_tag BstrConstIteratorCategory(std.ey.const_iterator* iterator, ATL.k** pointer)
@@ -775,6 +864,31 @@ internal partial class Module
    {
       ahm((CMObject*)self, (CMObject*)other);
       return self;
+   }
+
+   public static unsafe SPSSMR.Data.ConnectionString NewConnectionString(SPSSMR.Data.IConnectionString connectionString)
+   {
+      return new SPSSMR.Data.ConnectionString(connectionString);
+   }
+
+   public static unsafe SPSSMR.Data.ConnectionString NewConnectionString(sbyte* text)
+   {
+      return new SPSSMR.Data.ConnectionString(new string(text));
+   }
+
+   public static unsafe SPSSMR.Data.DataSource NewDataSource(SPSSMR.Data.IDataSource dataSource)
+   {
+      return new SPSSMR.Data.DataSource(dataSource);
+   }
+
+   public static unsafe SPSSMR.Data.DataSource NewDataSource(sbyte* text)
+   {
+      return new SPSSMR.Data.DataSource(new string(text));
+   }
+
+   public static unsafe SPSSMR.Data.Rowset NewRowset(SPSSMR.Data.IRowset rowset)
+   {
+      return new SPSSMR.Data.Rowset(rowset);
    }
 
    public static unsafe SPSSMR.Data.DataSource GetDataSourceObject(CMDataSource* self)
@@ -974,9 +1088,8 @@ internal partial class Module
 
    public static unsafe int CMObjectEquals(CMObject* self, CMObject* other)
    {
-      // ahn follows a compare convention where zero means equal. It is turned here into 1 for
-      // equal and 0 otherwise for native callers.
-      bool equal = ahn(self, other) == 0;
+      // ahn already gives 1 for equal and 0 otherwise, and that is passed on to native callers.
+      bool equal = ahn(self, other) == 1;
       return equal ? 1 : 0;
    }
 

@@ -1,0 +1,96 @@
+// Stand-in for the Win32 and OLE calls the module makes: the last error of this thread, the
+// Windows version, interlocked exchange, wide string length and conversion, and VariantCopy.
+using System;
+using System.Text;
+using System.Threading;
+
+namespace Anonymous;
+
+/// <summary>
+/// A VARIANT: 16 bytes, the type tag at offset 0 and the value at offset 8.
+/// </summary>
+internal struct tagVARIANT
+{
+    public ushort vt;
+    private ushort wReserved1, wReserved2, wReserved3;
+    public long value;
+}
+
+internal static partial class Module
+{
+    public const uint E_OUTOFMEMORY = 0x8007000E;
+    public const int FACILITY_WIN32 = 7;
+    private const uint ERROR_INSUFFICIENT_BUFFER = 122;
+    private const int DISP_E_BADVARTYPE = unchecked((int)0x80020008);
+
+    [ThreadStatic]
+    private static uint s_dwLastError;
+
+    public static uint GetLastError()
+    {
+        return s_dwLastError;
+    }
+
+    /// <summary>
+    /// Windows 6.1 of the NT family: the high bit is clear.
+    /// </summary>
+    public static uint GetVersion()
+    {
+        return 0x1DB10106;
+    }
+
+    public static unsafe int InterlockedExchange(int* target, void* value)
+    {
+        return Interlocked.Exchange(ref *target, (int)value);
+    }
+
+    public static unsafe int lstrlenW(ushort* psz)
+    {
+        int n = 0;
+        while (psz[n] != 0)
+            n++;
+        return n;
+    }
+
+    /// <summary>
+    /// Encodes srcCount characters (-1: up to and with the terminator) in the default code page
+    /// at the address dst. A dstSize of 0 asks for the size needed.
+    /// </summary>
+    public static unsafe int WideCharToMultiByte(uint cp, uint flags, ushort* src, int srcCount,
+                                                 int dst, int dstSize, int defaultChar, int usedDefault)
+    {
+        if (srcCount == -1)
+            srcCount = lstrlenW(src) + 1;
+        byte[] bytes = Encoding.Default.GetBytes(new string((char*)src, 0, srcCount));
+        if (dstSize == 0)
+            return bytes.Length;
+        if (bytes.Length > dstSize)
+        {
+            s_dwLastError = ERROR_INSUFFICIENT_BUFFER;
+            return 0;
+        }
+        for (int i = 0; i < bytes.Length; i++)
+            ((byte*)dst)[i] = bytes[i];
+        return bytes.Length;
+    }
+
+    /// <summary>
+    /// Copies the variant; a BSTR is duplicated. A type it does not know leaves the target alone.
+    /// </summary>
+    public static unsafe int VariantCopy(tagVARIANT* pDest, tagVARIANT* pSrc)
+    {
+        switch (pSrc->vt)
+        {
+            case 0: case 1: case 2: case 3: case 4: case 5: case 6: case 7: case 10: case 11:
+            case 16: case 17: case 18: case 19: case 20: case 21: case 22: case 23:
+                *pDest = *pSrc;
+                return 0;
+            case 8:
+                *pDest = *pSrc;
+                pDest->value = akp((ATL.CComBSTR*)&pSrc->value);
+                return 0;
+            default:
+                return DISP_E_BADVARTYPE;
+        }
+    }
+}
