@@ -53,17 +53,12 @@ internal static partial class Module
     }
 
     /// <summary>
-    /// Encodes srcCount characters (-1: up to and with the terminator) in the default code page
-    /// at the address dst. A dstSize of 0 asks for the size needed.
+    /// Encodes srcCount characters in the default code page at the address dst.
     /// </summary>
     public static unsafe int WideCharToMultiByte(uint cp, uint flags, ushort* src, int srcCount,
                                                  int dst, int dstSize, int defaultChar, int usedDefault)
     {
-        if (srcCount == -1)
-            srcCount = lstrlenW(src) + 1;
         byte[] bytes = Encoding.Default.GetBytes(new string((char*)src, 0, srcCount));
-        if (dstSize == 0)
-            return bytes.Length;
         if (bytes.Length > dstSize)
         {
             s_dwLastError = ERROR_INSUFFICIENT_BUFFER;
