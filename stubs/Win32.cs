@@ -70,22 +70,33 @@ internal static partial class Module
     }
 
     /// <summary>
-    /// Copies the variant; a BSTR is duplicated. A type it does not know leaves the target alone.
+    /// Clears the target, then copies the variant: a BSTR is duplicated, an interface gains a
+    /// reference, a decimal or a by-reference variant is copied as it stands. A type it does not
+    /// know leaves the target alone.
     /// </summary>
     public static unsafe int VariantCopy(tagVARIANT* pDest, tagVARIANT* pSrc)
     {
-        switch (pSrc->vt)
+        // VT_BYREF (0x4000) is taken with any known type under it, and with a variant.
+        switch (pSrc->vt & ~0x4000)
         {
-            case 0: case 1: case 2: case 3: case 4: case 5: case 6: case 7: case 10: case 11:
-            case 16: case 17: case 18: case 19: case 20: case 21: case 22: case 23:
-                *pDest = *pSrc;
-                return 0;
-            case 8:
-                *pDest = *pSrc;
-                pDest->value = akp((ATL.CComBSTR*)&pSrc->value);
-                return 0;
+            case 0: case 1: case 2: case 3: case 4: case 5: case 6: case 7: case 8: case 9: case 10:
+            case 11: case 13: case 14: case 16: case 17: case 18: case 19: case 20: case 21: case 22: case 23:
+            case 12 when (pSrc->vt & 0x4000) != 0:
+                break;
             default:
                 return DISP_E_BADVARTYPE;
         }
+        int old = *(int*)&pDest->value;
+        if (pDest->vt == 8 && old != 0)
+            free((byte*)old - 4);
+        else if ((pDest->vt == 9 || pDest->vt == 13) && old != 0)
+            ((IUnknown*)old)->m_cRef--;
+        *pDest = *pSrc;
+        int value = *(int*)&pSrc->value;
+        if (pSrc->vt == 8)
+            pDest->value = akp((ATL.CComBSTR*)&pSrc->value);
+        else if ((pSrc->vt == 9 || pSrc->vt == 13) && value != 0)
+            ((IUnknown*)value)->m_cRef++;
+        return 0;
     }
 }
