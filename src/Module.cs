@@ -249,35 +249,35 @@ static partial class Module
 	}
 
 	/// <summary>
-	/// This overload allocates an empty handle and does not read o.
+	/// This overload gives the copy a handle of its own to o's object.
 	/// </summary>
 	public static unsafe CMMDMObject* aad(CMMDMObject* __result, CMMDMObject* o)
 	{
-		aci((aa*) __result);
+		aci((aa*) __result, ahz(o));
 		return __result;
 	}
 
 	public static unsafe CMVariable* aae(CMVariable* __result, CMVariable* o)
 	{
-		ack((ab*) __result);
+		ack((ab*) __result, aib(o));
 		return __result;
 	}
 
 	public static unsafe CMVariableInstance* aaf(CMVariableInstance* __result, CMVariableInstance* o)
 	{
-		acm((ac*) __result);
+		acm((ac*) __result, aid(o));
 		return __result;
 	}
 
 	public static unsafe CMVariables* aag(CMVariables* __result, CMVariables* o)
 	{
-		aco((ad*) __result);
+		aco((ad*) __result, aif(o));
 		return __result;
 	}
 
 	public static unsafe CMDocument* aah(CMDocument* __result, CMDocument* o)
 	{
-		acr((ae*) __result);
+		DocumentRootConstruct((ae*) __result, aih(o));
 		return __result;
 	}
 
@@ -307,7 +307,7 @@ static partial class Module
 
 	public static unsafe CMColumn* aai(CMColumn* __result, CMColumn* o)
 	{
-		act((af*) __result);
+		act((af*) __result, aak(o));
 		return __result;
 	}
 
@@ -337,7 +337,7 @@ static partial class Module
 
 	public static unsafe CMDataBinding* aal(CMDataBinding* __result, CMDataBinding* o)
 	{
-		acw((ag*) __result);
+		acw((ag*) __result, aan(o));
 		return __result;
 	}
 
@@ -367,7 +367,7 @@ static partial class Module
 
 	public static unsafe CMDataBindings* aao(CMDataBindings* __result, CMDataBindings* o)
 	{
-		acz((ah*) __result);
+		acz((ah*) __result, aaq(o));
 		return __result;
 	}
 
@@ -397,7 +397,7 @@ static partial class Module
 
 	public static unsafe CMCommand* aar(CMCommand* __result, CMCommand* o)
 	{
-		adc((ai*) __result);
+		adc((ai*) __result, aat(o));
 		return __result;
 	}
 
@@ -427,7 +427,7 @@ static partial class Module
 
 	public static unsafe CMCommands* aau(CMCommands* __result, CMCommands* o)
 	{
-		adg((aj*) __result);
+		adg((aj*) __result, aaw(o));
 		return __result;
 	}
 
@@ -451,7 +451,7 @@ static partial class Module
 
 	public static unsafe CMSource* aaz(CMSource* __result, CMSource* o)
 	{
-		adj((ak*) __result);
+		SourceRootConstruct((ak*) __result, aay(o));
 		return __result;
 	}
 

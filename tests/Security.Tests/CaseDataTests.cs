@@ -28,6 +28,9 @@ public unsafe class CaseDataTests
                 CMDataBinding* binding = Module.abk(bindings, Native.New<CMDataBinding>(), j);
                 CMColumn* column = Module.abh(binding, Native.New<CMColumn>());
                 found.Add(i + ":" + Native.Text(Module.abg(binding, name)) + "=" + Module.abc(column));
+                CMColumn* copy = Module.aai(Native.New<CMColumn>(), column);
+                Assert.Equal(Module.abc(column), Module.abc(copy));
+                Module.abi(copy);
                 Module.abi(column);
                 Module.abl(binding);
             }

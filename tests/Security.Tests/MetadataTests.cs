@@ -12,6 +12,9 @@ public unsafe class MetadataTests
         Assert.Equal("age", Native.Text(Module.ail(v, text)));
         Assert.Equal(1, Module.aim(v));
         Assert.True(Module.ain(v));
+        CMVariable* copy = Module.aae(Native.New<CMVariable>(), v);
+        Assert.Equal("age", Native.Text(Module.ail(copy, text)));
+        Module.acl((ab*)copy);
         Module.acl((ab*)v);
         CMVariables* all = Module.aag(Native.New<CMVariables>(), new MDMLib.Variables(
             new MDMLib.VariableInstance { Name = "age", FullName = "q.age", DataType = 1, SourceType = 2, UsageType = 3 },
