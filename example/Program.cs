@@ -27,7 +27,7 @@ internal static unsafe class Program
             return 1;
         }
 
-        ATL.k* value = Module.bat((ATL.k*)Module.@new(4));
+        ATL.CString* value = Module.bat((ATL.CString*)Module.@new(4));
         CMMatch* match = Module.arj(re, (CMMatch*)Module.@new(4), text);
         while (Module.aqt((CMGroup*)match))
         {

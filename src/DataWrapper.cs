@@ -246,13 +246,13 @@ unsafe internal partial class Module
 	/// Writes into the caller's string buffer and returns that same buffer; the caller owns target
 	/// and must keep it alive.
 	/// </summary>
-	public static ATL.k* GetDataColumnName(CMDataColumn* self, ATL.k* target)
+	public static ATL.CString* GetDataColumnName(CMDataColumn* self, ATL.CString* target)
 	{
 		ads(target, (GetDataColumn(self)).ColumnName);
 		return target;
 	}
 
-	public static ATL.k* GetDataColumnTypeName(CMDataColumn* self, ATL.k* target)
+	public static ATL.CString* GetDataColumnTypeName(CMDataColumn* self, ATL.CString* target)
 	{
 		// Uses the short type name, e.g. a column typed System.Int32 yields "Int32", not the
 		// namespace-qualified name.

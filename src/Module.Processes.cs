@@ -112,7 +112,7 @@ internal partial class Module
         Module.zp((CMObject*)b, (object)Module.NewProcessStartInfo(fileName, arguments));
         return b;
     }
-    public static unsafe ATL.k* aem(CMProcessStartInfo* b, ATL.k* c)
+    public static unsafe ATL.CString* aem(CMProcessStartInfo* b, ATL.CString* c)
     {
         Module.ads(c, Module.aee(b).Arguments);
         return c;
@@ -579,12 +579,12 @@ internal partial class Module
         bool equal = Module.ahf(b).Equals(Module.zq(r));
         return equal ? 1 : 0;
     }
-    public static unsafe ATL.k* aho(CMObject* b, ATL.k* c)
+    public static unsafe ATL.CString* aho(CMObject* b, ATL.CString* c)
     {
         Module.ads(c, Module.ahf(b).ToString());
         return c;
     }
-    public static unsafe ATL.k* ahp(CMObject* b, ATL.k* c)
+    public static unsafe ATL.CString* ahp(CMObject* b, ATL.CString* c)
     {
         Module.ads(c, Module.ahf(b).GetType().Name);
         return c;
@@ -595,32 +595,32 @@ internal partial class Module
         bool isNull = Module.ach((z*)b) == null;
         return isNull ? 1 : 0;
     }
-    public static unsafe ATL.k* ahr(CMException* b, ATL.k* c)
+    public static unsafe ATL.CString* ahr(CMException* b, ATL.CString* c)
     {
         Module.ads(c, Module.ahh(b).HelpLink);
         return c;
     }
-    public static unsafe ATL.k* ahs(CMException* b, ATL.k* c)
+    public static unsafe ATL.CString* ahs(CMException* b, ATL.CString* c)
     {
         Module.ads(c, Module.ahh(b).Message);
         return c;
     }
-    public static unsafe ATL.k* aht(CMException* b, ATL.k* c)
+    public static unsafe ATL.CString* aht(CMException* b, ATL.CString* c)
     {
         Module.ads(c, Module.ahh(b).Source);
         return c;
     }
-    public static unsafe ATL.k* ahu(CMArgumentException* b, ATL.k* c)
+    public static unsafe ATL.CString* ahu(CMArgumentException* b, ATL.CString* c)
     {
         Module.ads(c, Module.ahj(b).Message);
         return c;
     }
-    public static unsafe ATL.k* ahv(CMArgumentException* b, ATL.k* c)
+    public static unsafe ATL.CString* ahv(CMArgumentException* b, ATL.CString* c)
     {
         Module.ads(c, Module.ahj(b).ParamName);
         return c;
     }
-    public static unsafe ATL.k* ahw(CMStreamReader* b, ATL.k* c)
+    public static unsafe ATL.CString* ahw(CMStreamReader* b, ATL.CString* c)
     {
         Module.ads(c, Module.ahl(b).ReadToEnd());
         return c;
@@ -719,7 +719,7 @@ internal partial class Module
     public static unsafe void aij(MDMLibWrapInit* b)
     {
     }
-    public static unsafe ATL.k* ail(CMVariable* b, ATL.k* c)
+    public static unsafe ATL.CString* ail(CMVariable* b, ATL.CString* c)
     {
         Module.ads(c, ((MDMLib.IVariable)Module.aib(b)).Name);
         return c;
@@ -733,12 +733,12 @@ internal partial class Module
     {
         return ((MDMLib.IVariable)Module.aib(b)).IsSystem;
     }
-    public static unsafe ATL.k* aio(CMVariableInstance* b, ATL.k* c)
+    public static unsafe ATL.CString* aio(CMVariableInstance* b, ATL.CString* c)
     {
         Module.ads(c, ((MDMLib.IVariableInstance)Module.aid(b)).Name);
         return c;
     }
-    public static unsafe ATL.k* aip(CMVariableInstance* b, ATL.k* c)
+    public static unsafe ATL.CString* aip(CMVariableInstance* b, ATL.CString* c)
     {
         Module.ads(c, ((MDMLib.IVariableInstance)Module.aid(b)).FullName);
         return c;
@@ -778,7 +778,7 @@ internal partial class Module
     }
     [SpecialName]
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool ajc(ATL.k* str1, sbyte* psz2)
+    public static unsafe bool ajc(ATL.CString* str1, sbyte* psz2)
     {
         // The strings are equal when the comparison returns zero.
         return Module.bbe(str1, psz2) == 0;

@@ -806,11 +806,11 @@ namespace Anonymous {
             return result;
         }
         
-        public static unsafe ATL.k* aqo(CMCapture* @this, ATL.k* what) {
+        public static unsafe ATL.CString* aqo(CMCapture* @this, ATL.CString* what) {
             uint cleanup_state = 0U;
             Anonymous.Module.ads(what, Anonymous.Module.apx(@this).Value);
             cleanup_state |= 1;
-            ATL.k* result = what;
+            ATL.CString* result = what;
             return result;
         }
         
@@ -1091,41 +1091,41 @@ namespace Anonymous {
             return result;
         }
         
-        public static unsafe ATL.k* arr(CMRegex* @this, ATL.k* what, sbyte* input, sbyte* replace) {
+        public static unsafe ATL.CString* arr(CMRegex* @this, ATL.CString* what, sbyte* input, sbyte* replace) {
             uint cleanup_state = 0U;
             Regex r = Anonymous.Module.aqj(@this);
             // replace is a substitution pattern, so "$1" inserts group 1 and a literal dollar sign
             // must be written "$$".
             Anonymous.Module.ads(what, r.Replace(new string(input), new string(replace)));
             cleanup_state |= 1;
-            ATL.k* result = what;
+            ATL.CString* result = what;
             return result;
         }
         
-        public static unsafe ATL.k* arr(CMRegex* @this, ATL.k* what, sbyte* input, sbyte* replace, int n) {
+        public static unsafe ATL.CString* arr(CMRegex* @this, ATL.CString* what, sbyte* input, sbyte* replace, int n) {
             uint cleanup_state = 0U;
             Regex r = Anonymous.Module.aqj(@this);
             // n caps the replacements, counted from the left. For example, n 1 on "a-b-c"
             // replacing "-" with "+" gives "a+b-c", and a negative n replaces every match.
             Anonymous.Module.ads(what, r.Replace(new string(input), new string(replace), n));
             cleanup_state |= 1;
-            ATL.k* result = what;
+            ATL.CString* result = what;
             return result;
         }
         
-        public static unsafe ATL.k* arr(ATL.k* __result, sbyte* input, sbyte* pattern, sbyte* replace) {
+        public static unsafe ATL.CString* arr(ATL.CString* __result, sbyte* input, sbyte* pattern, sbyte* replace) {
             uint cleanup_state = 0U;
             Anonymous.Module.ads(__result, global::System.Text.RegularExpressions.Regex.Replace(new string(input), new string(pattern), new string(replace)));
             cleanup_state |= 1;
-            ATL.k* result = __result;
+            ATL.CString* result = __result;
             return result;
         }
         
-        public static unsafe ATL.k* ars(ATL.k* __result, sbyte* input, sbyte* pattern, sbyte* replace, int opt) {
+        public static unsafe ATL.CString* ars(ATL.CString* __result, sbyte* input, sbyte* pattern, sbyte* replace, int opt) {
             uint cleanup_state = 0U;
             Anonymous.Module.ads(__result, global::System.Text.RegularExpressions.Regex.Replace(new string(input), new string(pattern), new string(replace), (RegexOptions)opt));
             cleanup_state |= 1;
-            ATL.k* result = __result;
+            ATL.CString* result = __result;
             return result;
         }
         
@@ -1156,7 +1156,7 @@ namespace Anonymous {
         public static unsafe std.ey* asg(std.ey* @this, string[] items) {
             if (Anonymous.Module.BstrVectorBuy(@this, (uint)items.Length)) {
                 foreach (string item in items) {
-                    ATL.k* slot = (ATL.k*)*(int*)((nint)@this + 8L);
+                    ATL.CString* slot = (ATL.CString*)*(int*)((nint)@this + 8L);
                     Anonymous.Module.bat(slot);
                     Anonymous.Module.ads(slot, item);
                     *(int*)((nint)@this + 8L) += 4;
@@ -1179,13 +1179,13 @@ namespace Anonymous {
             return @this;
         }
         
-        public static unsafe ATL.k* arw(CMRegex* @this, ATL.k* what, int i) {
+        public static unsafe ATL.CString* arw(CMRegex* @this, ATL.CString* what, int i) {
             uint cleanup_state = 0U;
             Regex r = Anonymous.Module.aqj(@this);
             // A number that names no group gives an empty name rather than an exception.
             Anonymous.Module.ads(what, r.GroupNameFromNumber(i));
             cleanup_state |= 1;
-            ATL.k* result = what;
+            ATL.CString* result = what;
             return result;
         }
     }

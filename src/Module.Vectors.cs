@@ -24,12 +24,12 @@ internal partial class Module
       // no block is owned, so nothing is destroyed or freed.
       if (*(int*)((nint)vector + 4) != 0)
       {
-         BstrVectorDestroyRange(vector, (ATL.k*)*(int*)((nint)vector + 4), (ATL.k*)*(int*)((nint)vector + 8));
+         BstrVectorDestroyRange(vector, (ATL.CString*)*(int*)((nint)vector + 4), (ATL.CString*)*(int*)((nint)vector + 8));
          // The element count passed here is the capacity, not the size: the end-of-storage word at
          // offset 12 minus the first word at offset 4, shifted right by 2 for 4-byte slots. For
          // example, 0x1000 and 0x1010 give 4 slots. The deallocator ignores the count and frees
          // the whole block.
-         BstrAllocatorDeallocate((std.fa*)vector, (ATL.k*)*(int*)((nint)vector + 4), (uint)(*(int*)((nint)vector + 12) - *(int*)((nint)vector + 4) >> 2));
+         BstrAllocatorDeallocate((std.fa*)vector, (ATL.CString*)*(int*)((nint)vector + 4), (uint)(*(int*)((nint)vector + 12) - *(int*)((nint)vector + 4) >> 2));
       }
 
       *(int*)((nint)vector + 4) = 0;
@@ -54,18 +54,18 @@ internal partial class Module
       *(int*)((nint)vector + 12) = 0;
    }
 
-   public static unsafe void BstrVectorDestroyRange(std.ey* vector, ATL.k* _First, ATL.k* _Last)
+   public static unsafe void BstrVectorDestroyRange(std.ey* vector, ATL.CString* _First, ATL.CString* _Last)
    {
       asi(_First, _Last, (std.fa*)vector);
    }
 
-   public static unsafe void asi(ATL.k* _First, ATL.k* _Last, std.fa* _Al)
+   public static unsafe void asi(ATL.CString* _First, ATL.CString* _Last, std.fa* _Al)
    {
       std._Nonscalar_ptr_iterator_tag category = BstrPointerCategory(&_First, &_Last);
       BstrDestroyRange(_First, _Last, _Al, category);
    }
 
-   public static unsafe void BstrAllocatorDeallocate(std.fa* allocator, ATL.k* _Ptr, uint count)
+   public static unsafe void BstrAllocatorDeallocate(std.fa* allocator, ATL.CString* _Ptr, uint count)
    {
       delete((void*)_Ptr);
    }
@@ -105,25 +105,25 @@ internal partial class Module
 
    public static unsafe std.ey.iterator* BstrVectorBegin(std.ey* vector, std.ey.iterator* result)
    {
-      BstrIteratorConstruct(result, (ATL.k*)*(int*)((nint)vector + 4));
+      BstrIteratorConstruct(result, (ATL.CString*)*(int*)((nint)vector + 4));
       return result;
    }
 
    public static unsafe std.ey.const_iterator* BstrVectorBegin(std.ey* vector, std.ey.const_iterator* result)
    {
-      BstrConstIteratorConstruct(result, (ATL.k*)*(int*)((nint)vector + 4));
+      BstrConstIteratorConstruct(result, (ATL.CString*)*(int*)((nint)vector + 4));
       return result;
    }
 
    public static unsafe std.ey.iterator* BstrVectorEnd(std.ey* vector, std.ey.iterator* result)
    {
-      BstrIteratorConstruct(result, (ATL.k*)*(int*)((nint)vector + 8));
+      BstrIteratorConstruct(result, (ATL.CString*)*(int*)((nint)vector + 8));
       return result;
    }
 
    public static unsafe std.ey.const_iterator* BstrVectorEnd(std.ey* vector, std.ey.const_iterator* result)
    {
-      BstrConstIteratorConstruct(result, (ATL.k*)*(int*)((nint)vector + 8));
+      BstrConstIteratorConstruct(result, (ATL.CString*)*(int*)((nint)vector + 8));
       return result;
    }
 
@@ -195,13 +195,13 @@ internal partial class Module
       throw new InvalidOperationException("vector<T> too long");
    }
 
-   public static unsafe ATL.k* BstrVectorUninitializedFill(std.ey* vector, ATL.k* _Ptr, uint _Count, ATL.k* _Val)
+   public static unsafe ATL.CString* BstrVectorUninitializedFill(std.ey* vector, ATL.CString* _Ptr, uint _Count, ATL.CString* _Val)
    {
       auj(_Ptr, _Count, _Val, (std.fa*)vector);
       // The end pointer is _Count slots past _Ptr. For example, 5 elements from 0x100 end at
       // 0x114.
       nint end = (nint)_Ptr + (int)(_Count * 4u);
-      return (ATL.k*)end;
+      return (ATL.CString*)end;
    }
 
    [System.Runtime.CompilerServices.SpecialName]
@@ -223,9 +223,9 @@ internal partial class Module
       return self;
    }
 
-   public static unsafe ATL.k* BstrAllocatorAllocate(std.fa* allocator, uint _Count)
+   public static unsafe ATL.CString* BstrAllocatorAllocate(std.fa* allocator, uint _Count)
    {
-      ATL.k* memory = BstrAllocate(_Count, null);
+      ATL.CString* memory = BstrAllocate(_Count, null);
       return memory;
    }
 
@@ -400,14 +400,14 @@ internal partial class Module
    }
 
    [System.Runtime.CompilerServices.SpecialName]
-   public static unsafe std.ey.const_iterator* BstrConstIteratorConstruct(std.ey.const_iterator* self, ATL.k* _Ptr)
+   public static unsafe std.ey.const_iterator* BstrConstIteratorConstruct(std.ey.const_iterator* self, ATL.CString* _Ptr)
    {
       *(int*)self = (int)_Ptr;
       return self;
    }
 
    [System.Runtime.CompilerServices.SpecialName]
-   public static unsafe std.ey.iterator* BstrIteratorConstruct(std.ey.iterator* self, ATL.k* _Ptr)
+   public static unsafe std.ey.iterator* BstrIteratorConstruct(std.ey.iterator* self, ATL.CString* _Ptr)
    {
       BstrConstIteratorConstruct((std.ey.const_iterator*)self, _Ptr);
       return self;
@@ -453,16 +453,16 @@ internal partial class Module
       return self;
    }
 
-   public static unsafe std._Nonscalar_ptr_iterator_tag BstrPointerCategory(ATL.k** first, ATL.k** last)
+   public static unsafe std._Nonscalar_ptr_iterator_tag BstrPointerCategory(ATL.CString** first, ATL.CString** last)
    {
       return default(std._Nonscalar_ptr_iterator_tag);
    }
 
-   public static unsafe void BstrDestroyRange(ATL.k* _First, ATL.k* _Last, std.fa* _Al, std._Nonscalar_ptr_iterator_tag category)
+   public static unsafe void BstrDestroyRange(ATL.CString* _First, ATL.CString* _Last, std.fa* _Al, std._Nonscalar_ptr_iterator_tag category)
    {
       // Each text element has a destructor, so each slot is destroyed in turn from first to last.
       // An empty range, where first equals last, does nothing.
-      for (; (nint)_First != (nint)_Last; _First = (ATL.k*)((nint)_First + 4))
+      for (; (nint)_First != (nint)_Last; _First = (ATL.CString*)((nint)_First + 4))
       {
          BstrAllocatorDestroy(_Al, _First);
       }
@@ -472,15 +472,15 @@ internal partial class Module
    {
    }
 
-   public static unsafe ATL.k* BstrVectorUncheckedCopy(std.ey* vector, std.ey.const_iterator _First, std.ey.const_iterator _Last, ATL.k* _Ptr)
+   public static unsafe ATL.CString* BstrVectorUncheckedCopy(std.ey* vector, std.ey.const_iterator _First, std.ey.const_iterator _Last, ATL.CString* _Ptr)
    {
-      ATL.k* end = auu(_First, _Last, _Ptr, (std.fa*)vector);
+      ATL.CString* end = auu(_First, _Last, _Ptr, (std.fa*)vector);
       return end;
    }
 
-   public static unsafe ATL.k* BstrVectorUncheckedCopy(std.ey* vector, std.ey.iterator _First, std.ey.iterator _Last, ATL.k* _Ptr)
+   public static unsafe ATL.CString* BstrVectorUncheckedCopy(std.ey* vector, std.ey.iterator _First, std.ey.iterator _Last, ATL.CString* _Ptr)
    {
-      ATL.k* end = auv(_First, _Last, _Ptr, (std.fa*)vector);
+      ATL.CString* end = auv(_First, _Last, _Ptr, (std.fa*)vector);
       return end;
    }
 
@@ -496,10 +496,10 @@ internal partial class Module
       return end;
    }
 
-   public static unsafe void auj(ATL.k* _Ptr, uint _Count, ATL.k* _Val, std.fa* _Al)
+   public static unsafe void auj(ATL.CString* _Ptr, uint _Count, ATL.CString* _Val, std.fa* _Al)
    {
       // Constructs exactly _Count copies of the text; a count of 0 writes nothing.
-      for (; 0u < _Count; _Count = _Count - 1u, _Ptr = (ATL.k*)((nint)_Ptr + 4))
+      for (; 0u < _Count; _Count = _Count - 1u, _Ptr = (ATL.CString*)((nint)_Ptr + 4))
       {
          BstrAllocatorConstructAt(_Al, _Ptr, _Val);
       }
@@ -509,9 +509,9 @@ internal partial class Module
    /// The unchecked copies construct each element of the range in raw storage from _Ptr on, and
    /// return one past the last element written.
    /// </summary>
-   public static unsafe ATL.k* auu(std.ey.const_iterator _First, std.ey.const_iterator _Last, ATL.k* _Ptr, std.fa* _Al)
+   public static unsafe ATL.CString* auu(std.ey.const_iterator _First, std.ey.const_iterator _Last, ATL.CString* _Ptr, std.fa* _Al)
    {
-      for (; BstrConstIteratorNotEquals(&_First, &_Last); BstrConstIteratorIncrement(&_First), _Ptr = (ATL.k*)((nint)_Ptr + 4))
+      for (; BstrConstIteratorNotEquals(&_First, &_Last); BstrConstIteratorIncrement(&_First), _Ptr = (ATL.CString*)((nint)_Ptr + 4))
       {
          BstrAllocatorConstructAt(_Al, _Ptr, BstrConstIteratorDereference(&_First));
       }
@@ -519,9 +519,9 @@ internal partial class Module
       return _Ptr;
    }
 
-   public static unsafe ATL.k* auv(std.ey.iterator _First, std.ey.iterator _Last, ATL.k* _Ptr, std.fa* _Al)
+   public static unsafe ATL.CString* auv(std.ey.iterator _First, std.ey.iterator _Last, ATL.CString* _Ptr, std.fa* _Al)
    {
-      for (; BstrConstIteratorNotEquals((std.ey.const_iterator*)&_First, (std.ey.const_iterator*)&_Last); BstrIteratorIncrement(&_First), _Ptr = (ATL.k*)((nint)_Ptr + 4))
+      for (; BstrConstIteratorNotEquals((std.ey.const_iterator*)&_First, (std.ey.const_iterator*)&_Last); BstrIteratorIncrement(&_First), _Ptr = (ATL.CString*)((nint)_Ptr + 4))
       {
          BstrAllocatorConstructAt(_Al, _Ptr, BstrIteratorDereference(&_First));
       }
@@ -549,9 +549,9 @@ internal partial class Module
       return _Ptr;
    }
 
-   public static unsafe ATL.k* ava(ATL.k* _First, ATL.k* _Last, ATL.k* _Ptr, std.fa* _Al)
+   public static unsafe ATL.CString* ava(ATL.CString* _First, ATL.CString* _Last, ATL.CString* _Ptr, std.fa* _Al)
    {
-      for (; (nint)_First != (nint)_Last; _First = (ATL.k*)((nint)_First + 4), _Ptr = (ATL.k*)((nint)_Ptr + 4))
+      for (; (nint)_First != (nint)_Last; _First = (ATL.CString*)((nint)_First + 4), _Ptr = (ATL.CString*)((nint)_Ptr + 4))
       {
          BstrAllocatorConstructAt(_Al, _Ptr, _First);
       }
@@ -559,12 +559,12 @@ internal partial class Module
       return _Ptr;
    }
 
-   public static unsafe ATL.k* BstrAllocate(uint _Count, ATL.k* hint)
+   public static unsafe ATL.CString* BstrAllocate(uint _Count, ATL.CString* hint)
    {
       // The size is _Count * 4 in 32-bit arithmetic. Callers keep _Count at or below the max size
       // so this cannot wrap. The hint is ignored.
       void* memory = @new(_Count * 4u);
-      return (ATL.k*)memory;
+      return (ATL.CString*)memory;
    }
 
    public static unsafe void IntUninitializedFill(int* _First, uint _Count, int* _Val, std.fb* _Al)
@@ -579,15 +579,15 @@ internal partial class Module
       return (int*)memory;
    }
 
-   public static unsafe ATL.k* BstrVectorUncheckedMove(std.ey* vector, ATL.k* _First, ATL.k* _Last, ATL.k* _Ptr)
+   public static unsafe ATL.CString* BstrVectorUncheckedMove(std.ey* vector, ATL.CString* _First, ATL.CString* _Last, ATL.CString* _Ptr)
    {
-      ATL.k* end = ava(_First, _Last, _Ptr, (std.fa*)vector);
+      ATL.CString* end = ava(_First, _Last, _Ptr, (std.fa*)vector);
       return end;
    }
 
-   public static unsafe void BstrFill(ATL.k* _First, ATL.k* _Last, ATL.k* _Val)
+   public static unsafe void BstrFill(ATL.CString* _First, ATL.CString* _Last, ATL.CString* _Val)
    {
-      for (; (nint)_First != (nint)_Last; _First = (ATL.k*)((nint)_First + 4))
+      for (; (nint)_First != (nint)_Last; _First = (ATL.CString*)((nint)_First + 4))
       {
          bau(_First, _Val);
       }
@@ -614,7 +614,7 @@ internal partial class Module
       return begin;
    }
 
-   public static unsafe void BstrAllocatorDestroy(std.fa* allocator, ATL.k* _Ptr)
+   public static unsafe void BstrAllocatorDestroy(std.fa* allocator, ATL.CString* _Ptr)
    {
       BstrDestroy(_Ptr);
    }
@@ -629,12 +629,12 @@ internal partial class Module
    /// no source element is overwritten before it is read. _Dest is the end of the target range, and
    /// the returned value is its new start.
    /// </summary>
-   public static unsafe ATL.k* BstrCopyBackward(ATL.k* _First, ATL.k* _Last, ATL.k* _Dest, std._Nonscalar_ptr_iterator_tag category)
+   public static unsafe ATL.CString* BstrCopyBackward(ATL.CString* _First, ATL.CString* _Last, ATL.CString* _Dest, std._Nonscalar_ptr_iterator_tag category)
    {
       while ((nint)_First != (nint)_Last)
       {
-         _Last = (ATL.k*)((nint)_Last - 4);
-         _Dest = (ATL.k*)((nint)_Dest - 4);
+         _Last = (ATL.CString*)((nint)_Last - 4);
+         _Dest = (ATL.CString*)((nint)_Dest - 4);
          bau(_Dest, _Last);
       }
 
@@ -658,12 +658,12 @@ internal partial class Module
       return (int*)begin;
    }
 
-   public static unsafe void BstrDestroy(ATL.k* _Ptr)
+   public static unsafe void BstrDestroy(ATL.CString* _Ptr)
    {
       BstrScalarDeletingDestructor(_Ptr, 0u);
    }
 
-   public static unsafe void* BstrScalarDeletingDestructor(ATL.k* self, uint flags)
+   public static unsafe void* BstrScalarDeletingDestructor(ATL.CString* self, uint flags)
    {
       baw(self);
       // Only bit 1 of the flags frees the memory. BstrDestroy passes 0, so elements inside a
@@ -677,27 +677,27 @@ internal partial class Module
       return (void*)self;
    }
 
-   public static unsafe void BstrAllocatorConstructAt(std.fa* allocator, ATL.k* _Ptr, ATL.k* _Val)
+   public static unsafe void BstrAllocatorConstructAt(std.fa* allocator, ATL.CString* _Ptr, ATL.CString* _Val)
    {
       avs(_Ptr, _Val);
    }
 
-   public static unsafe void avs(ATL.k* _Ptr, ATL.k* _Val)
+   public static unsafe void avs(ATL.CString* _Ptr, ATL.CString* _Val)
    {
       // As in IntConstruct, a null slot gets no copy.
       void* slot = @new(4u, (void*)_Ptr);
       if (slot != null)
       {
-         bav((ATL.k*)slot, _Val);
+         bav((ATL.CString*)slot, _Val);
       }
    }
 
-   public static unsafe std._Nonscalar_ptr_iterator_tag BstrConstIteratorCategory(std.ey.const_iterator* iterator, ATL.k** pointer)
+   public static unsafe std._Nonscalar_ptr_iterator_tag BstrConstIteratorCategory(std.ey.const_iterator* iterator, ATL.CString** pointer)
    {
       return default(std._Nonscalar_ptr_iterator_tag);
    }
 
-   public static unsafe std._Nonscalar_ptr_iterator_tag BstrIteratorCategory(std.ey.iterator* iterator, ATL.k** pointer)
+   public static unsafe std._Nonscalar_ptr_iterator_tag BstrIteratorCategory(std.ey.iterator* iterator, ATL.CString** pointer)
    {
       return default(std._Nonscalar_ptr_iterator_tag);
    }
@@ -740,9 +740,9 @@ internal partial class Module
       IntDestroy(_Ptr);
    }
 
-   public static unsafe ATL.k* BstrConstIteratorDereference(std.ey.const_iterator* self)
+   public static unsafe ATL.CString* BstrConstIteratorDereference(std.ey.const_iterator* self)
    {
-      return (ATL.k*)*(int*)self;
+      return (ATL.CString*)*(int*)self;
    }
 
    public static unsafe std.ey.const_iterator* BstrConstIteratorIncrement(std.ey.const_iterator* self)
@@ -757,9 +757,9 @@ internal partial class Module
       return !BstrConstIteratorEquals(self, _Right);
    }
 
-   public static unsafe ATL.k* BstrIteratorDereference(std.ey.iterator* self)
+   public static unsafe ATL.CString* BstrIteratorDereference(std.ey.iterator* self)
    {
-      ATL.k* element = BstrConstIteratorDereference((std.ey.const_iterator*)self);
+      ATL.CString* element = BstrConstIteratorDereference((std.ey.const_iterator*)self);
       return element;
    }
 
@@ -934,19 +934,19 @@ internal partial class Module
       GetConnectionString(self).FromString(new string(text));
    }
 
-   public static unsafe ATL.k* ConnectionStringToMultiLineString(CMConnectionString* self, ATL.k* result)
+   public static unsafe ATL.CString* ConnectionStringToMultiLineString(CMConnectionString* self, ATL.CString* result)
    {
       ads(result, GetConnectionString(self).ToMultiLineString());
       return result;
    }
 
-   public static unsafe ATL.k* ConnectionStringToString(CMConnectionString* self, ATL.k* result)
+   public static unsafe ATL.CString* ConnectionStringToString(CMConnectionString* self, ATL.CString* result)
    {
       ads(result, GetConnectionString(self).ToString());
       return result;
    }
 
-   public static unsafe ATL.k* ConnectionStringGetItem(CMConnectionString* self, ATL.k* result, sbyte* key)
+   public static unsafe ATL.CString* ConnectionStringGetItem(CMConnectionString* self, ATL.CString* result, sbyte* key)
    {
       ads(result, GetConnectionString(self)[new string(key)]);
       return result;
@@ -966,7 +966,7 @@ internal partial class Module
       return self;
    }
 
-   public static unsafe ATL.k* DataSourceName(CMDataSource* self, ATL.k* result)
+   public static unsafe ATL.CString* DataSourceName(CMDataSource* self, ATL.CString* result)
    {
       ads(result, GetDataSource(self).Name);
       return result;
@@ -977,7 +977,7 @@ internal partial class Module
       GetDataSource(self).Name = new string(text);
    }
 
-   public static unsafe ATL.k* DataSourceDescription(CMDataSource* self, ATL.k* result)
+   public static unsafe ATL.CString* DataSourceDescription(CMDataSource* self, ATL.CString* result)
    {
       ads(result, GetDataSource(self).Description);
       return result;
@@ -988,7 +988,7 @@ internal partial class Module
       GetDataSource(self).Description = new string(text);
    }
 
-   public static unsafe ATL.k* DataSourceQueryString(CMDataSource* self, ATL.k* result)
+   public static unsafe ATL.CString* DataSourceQueryString(CMDataSource* self, ATL.CString* result)
    {
       ads(result, GetDataSource(self).QueryString);
       return result;
@@ -999,7 +999,7 @@ internal partial class Module
       GetDataSource(self).QueryString = new string(text);
    }
 
-   public static unsafe ATL.k* DataSourceMetaDataOutputName(CMDataSource* self, ATL.k* result)
+   public static unsafe ATL.CString* DataSourceMetaDataOutputName(CMDataSource* self, ATL.CString* result)
    {
       ads(result, GetDataSource(self).MetaDataOutputName);
       return result;

@@ -137,7 +137,7 @@ static partial class Module
 	{
         // Only the part that starts 20 bytes into the archive is initialised, and arSrc is not
         // read.
-        bat((ATL.k*) (((byte*) __result) + 20));
+        bat((ATL.CString*) (((byte*) __result) + 20));
 		return __result;
 	}
 
@@ -487,8 +487,8 @@ static partial class Module
 	/// <summary>
 	/// Copies the binding's name into the caller's string and returns that same string.
 	/// </summary>
-	public static unsafe ATL.k* abg(CMDataBinding* __this,
-	                                ATL.k* pString)
+	public static unsafe ATL.CString* abg(CMDataBinding* __this,
+	                                      ATL.CString* pString)
 	{
 		uint NTERR_SAFE_SWITCH = 0;
 		

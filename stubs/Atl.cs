@@ -1,4 +1,4 @@
-// Stand-in for the ATL pieces the module uses: CString (ATL.k), CComBSTR, CComVariant, the COM
+// Stand-in for the ATL pieces the module uses: CString, CComBSTR, CComVariant, the COM
 // smart pointers, CW2A, CTempBuffer, the safe-alloca node, IUnknown and the string manager.
 using System.Runtime.InteropServices;
 using System.Text;
@@ -8,7 +8,7 @@ namespace ATL
     /// <summary>
     /// CString: one 32-bit word holding the address of its null-terminated ANSI text.
     /// </summary>
-    internal struct k
+    internal struct CString
     {
         private int m_pszData;
     }
@@ -106,26 +106,26 @@ namespace Anonymous
         /// <summary>
         /// Constructs an empty CString.
         /// </summary>
-        public static ATL.k* bat(ATL.k* @this)
+        public static ATL.CString* bat(ATL.CString* @this)
         {
             *(int*)@this = (int)@new(1);
             *(byte*)*(int*)@this = 0;
             return @this;
         }
 
-        public static ATL.k* bav(ATL.k* @this, ATL.k* src)
+        public static ATL.CString* bav(ATL.CString* @this, ATL.CString* src)
         {
             *(int*)@this = 0;
             return bau(@this, src);
         }
 
-        public static void baw(ATL.k* @this)
+        public static void baw(ATL.CString* @this)
         {
             free((void*)*(int*)@this);
             *(int*)@this = 0;
         }
 
-        public static ATL.k* bau(ATL.k* @this, ATL.k* src)
+        public static ATL.CString* bau(ATL.CString* @this, ATL.CString* src)
         {
             return ads(@this, new string(bax(src)));
         }
@@ -133,7 +133,7 @@ namespace Anonymous
         /// <summary>
         /// Assigns a managed string, encoded in the default code page; null gives an empty string.
         /// </summary>
-        public static ATL.k* ads(ATL.k* @this, string s)
+        public static ATL.CString* ads(ATL.CString* @this, string s)
         {
             byte[] bytes = Encoding.Default.GetBytes(s ?? "");
             byte* text = (byte*)@new((uint)bytes.Length + 1);
@@ -147,7 +147,7 @@ namespace Anonymous
         /// <summary>
         /// The text of a CString.
         /// </summary>
-        public static sbyte* bax(ATL.k* @this)
+        public static sbyte* bax(ATL.CString* @this)
         {
             return (sbyte*)*(int*)@this;
         }
@@ -155,7 +155,7 @@ namespace Anonymous
         /// <summary>
         /// Compares like strcmp: below zero, zero or above zero.
         /// </summary>
-        public static int bbe(ATL.k* @this, sbyte* psz)
+        public static int bbe(ATL.CString* @this, sbyte* psz)
         {
             byte* a = (byte*)bax(@this), b = (byte*)psz;
             while (*a != 0 && *a == *b)

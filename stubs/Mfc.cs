@@ -24,7 +24,7 @@ internal struct CDumpContext
 internal struct CArchive
 {
     [FieldOffset(20)]
-    public ATL.k m_strFileName;
+    public ATL.CString m_strFileName;
 }
 
 internal struct CFileTimeSpan

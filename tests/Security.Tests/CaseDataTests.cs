@@ -17,7 +17,7 @@ public unsafe class CaseDataTests
             new CDSCLib.Command { DataBindings = new CDSCLib.DataBindings(Binding("when", 7)) }) };
         CMSource* s = Module.CMSourceConstruct(Native.New<CMSource>(), source);
         CMCommands* commands = Module.abr(s, Native.New<CMCommands>());
-        ATL.k* name = Native.CString();
+        ATL.CString* name = Native.CString();
         var found = new List<string>();
         for (int i = 0; i < Module.abo(commands); i++)
         {

@@ -26,7 +26,7 @@ public unsafe class DataSetTests
         CMDataColumnCollection* columns = Module.GetDataTableColumns(table, Native.New<CMDataColumnCollection>());
         Assert.Equal(3, Module.GetDataRowCollectionCount(rows));
         Assert.Equal(2, Module.GetDataColumnCollectionCount(columns));
-        ATL.k* text = Native.CString();
+        ATL.CString* text = Native.CString();
         CMDataColumn* id = Module.ConstructDataColumn(Native.New<CMDataColumn>(), Module.GetDataColumnCollection(columns)[0]);
         Assert.Equal("id", Native.Text(Module.GetDataColumnName(id, text)));
         Assert.Equal("Int32", Native.Text(Module.GetDataColumnTypeName(id, text)));

@@ -7,7 +7,7 @@ public unsafe class DataSourceTests
 {
     private static string Text(CMConnectionString* cs)
     {
-        ATL.k* text = Module.ConnectionStringToString(cs, Native.CString());
+        ATL.CString* text = Module.ConnectionStringToString(cs, Native.CString());
         string s = Native.Text(text);
         Module.baw(text);
         Module.CMConnectionStringDestroy(cs);
@@ -18,7 +18,7 @@ public unsafe class DataSourceTests
     public void ParsesPrintsAndLooksUpAConnectionString()
     {
         CMConnectionString* cs = Module.CMConnectionStringConstruct(Native.New<CMConnectionString>(), Native.Ansi("Provider=mrOleDB; Location=a.ddf"));
-        ATL.k* text = Native.CString();
+        ATL.CString* text = Native.CString();
         Assert.Equal("Provider=mrOleDB;Location=a.ddf", Native.Text(Module.ConnectionStringToString(cs, text)));
         Module.ConnectionStringFromString(cs, Native.Ansi("Provider=p;Initial Catalog=c.mdd"));
         Assert.Equal("Provider=p" + Environment.NewLine + "Initial Catalog=c.mdd", Native.Text(Module.ConnectionStringToMultiLineString(cs, text)));
@@ -36,7 +36,7 @@ public unsafe class DataSourceTests
         Module.DataSourceDescription(ds, Native.Ansi("d"));
         Module.DataSourceQueryString(ds, Native.Ansi("q"));
         Module.DataSourceMetaDataOutputName(ds, Native.Ansi("m"));
-        ATL.k* t = Native.CString();
+        ATL.CString* t = Native.CString();
         Assert.Equal("n d q m", Native.Text(Module.DataSourceName(ds, t)) + " " + Native.Text(Module.DataSourceDescription(ds, t)) + " "
             + Native.Text(Module.DataSourceQueryString(ds, t)) + " " + Native.Text(Module.DataSourceMetaDataOutputName(ds, t)));
         Assert.Equal("Provider=mrOleDB", Text(Module.DataSourceGetConnectionString(ds, Native.New<CMConnectionString>())));
@@ -65,7 +65,7 @@ public unsafe class DataSourceTests
             new SPSSMR.Data.DataSource("") { Name = "a" }, new SPSSMR.Data.DataSource("") { Name = "b" }) });
         Assert.True(Module.JobIsParsed(job));
         CMDataSources* all = Module.JobOutputDataSources(job, Native.New<CMDataSources>());
-        ATL.k* name = Native.CString();
+        ATL.CString* name = Native.CString();
         var names = new List<string>();
         for (int i = 0; i < Module.DataSourcesCount(all); i++)
         {

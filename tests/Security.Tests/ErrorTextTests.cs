@@ -48,7 +48,7 @@ public unsafe class ErrorTextTests
     [Fact]
     public void ComparesACStringWithText()
     {
-        ATL.k* s = Module.ads(Native.CString(), "abc");
+        ATL.CString* s = Module.ads(Native.CString(), "abc");
         Assert.True(Module.ajc(s, Native.Ansi("abc")));
         Assert.False(Module.ajc(s, Native.Ansi("abd")));
         Module.baw(s);

@@ -7,7 +7,7 @@ public unsafe class MetadataTests
     [Fact]
     public void ReadsVariablesInstancesAndWrappedObjects()
     {
-        ATL.k* text = Native.CString();
+        ATL.CString* text = Native.CString();
         CMVariable* v = Module.aae(Native.New<CMVariable>(), new MDMLib.Variable { Name = "age", DataType = 1, IsSystem = true });
         Assert.Equal("age", Native.Text(Module.ail(v, text)));
         Assert.Equal(1, Module.aim(v));

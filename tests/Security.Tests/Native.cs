@@ -25,12 +25,12 @@ internal static unsafe class Native
     /// <summary>
     /// An empty CString for the module to write into.
     /// </summary>
-    public static ATL.k* CString()
+    public static ATL.CString* CString()
     {
-        return Module.bat(New<ATL.k>());
+        return Module.bat(New<ATL.CString>());
     }
 
-    public static string Text(ATL.k* s)
+    public static string Text(ATL.CString* s)
     {
         return new string(Module.bax(s));
     }

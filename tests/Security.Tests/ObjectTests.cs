@@ -14,7 +14,7 @@ public unsafe class ObjectTests
         Assert.Equal(1, Module.CMObjectEquals(a, same));
         Assert.Equal(0, Module.ahn(a, other));
         Assert.Equal(0, Module.CMObjectEquals(a, other));
-        ATL.k* text = Native.CString();
+        ATL.CString* text = Native.CString();
         Assert.Equal("42", Native.Text(Module.aho(other, text)));
         Assert.Equal("Int32", Native.Text(Module.ahp(other, text)));
         CMObject* empty = Module.zp(Native.New<CMObject>());
@@ -38,7 +38,7 @@ public unsafe class ObjectTests
     {
         var error = new InvalidOperationException("broken") { Source = "unit", HelpLink = "http://help/x" };
         CMException* e = Module.zr(Native.New<CMException>(), error);
-        ATL.k* text = Native.CString();
+        ATL.CString* text = Native.CString();
         Assert.Equal("broken", Native.Text(Module.ahs(e, text)));
         Assert.Equal("unit", Native.Text(Module.aht(e, text)));
         Assert.Equal("http://help/x", Native.Text(Module.ahr(e, text)));

@@ -19,7 +19,7 @@ public unsafe class ProcessTests
     public void StartsAProcessAndReadsItsOutput()
     {
         CMProcess* p = Start("/bin/echo", "hello there");
-        ATL.k* text = Native.CString();
+        ATL.CString* text = Native.CString();
         CMStreamReader* output = Module.aew(p, Native.New<CMStreamReader>());
         Assert.Equal("hello there\n", Native.Text(Module.ahw(output, text)));
         Assert.True(Module.aev(p, 10000));

@@ -28,7 +28,7 @@ public unsafe class RegexTests
         var found = new List<string>();
         while (Module.aqt((CMGroup*)m))
         {
-            ATL.k* value = Native.CString();
+            ATL.CString* value = Native.CString();
             Module.aqo((CMCapture*)m, value);
             found.Add(Native.Text(value) + "@" + Module.aqm((CMCapture*)m) + "+" + Module.aqn((CMCapture*)m));
             CMMatch* next = Module.ara(m, Native.New<CMMatch>());
@@ -46,7 +46,7 @@ public unsafe class RegexTests
     public void MatchesFromAPositionInARangeAndStatically()
     {
         CMRegex* re = Module.ari(Native.New<CMRegex>(), Native.Ansi("[a-c]+"), (int)System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-        ATL.k* value = Native.CString();
+        ATL.CString* value = Native.CString();
         Module.aqo((CMCapture*)Module.arj(re, Native.New<CMMatch>(), Native.Ansi("ABxcab"), 2), value);
         Assert.Equal("cab", Native.Text(value));
         Module.aqo((CMCapture*)Module.arj(re, Native.New<CMMatch>(), Native.Ansi("xxabcab"), 3, 2), value);
@@ -94,7 +94,7 @@ public unsafe class RegexTests
     public void ReplacesAllCappedStaticallyAndWithOptions()
     {
         CMRegex* re = Module.alk(Native.New<CMRegex>(), Native.Ansi("-"));
-        ATL.k* what = Native.CString();
+        ATL.CString* what = Native.CString();
         Assert.Equal("a+b+c", Native.Text(Module.arr(re, what, Native.Ansi("a-b-c"), Native.Ansi("+"))));
         Assert.Equal("a+b-c", Native.Text(Module.arr(re, what, Native.Ansi("a-b-c"), Native.Ansi("+"), 1)));
         Assert.Equal("2-1", Native.Text(Module.arr(what, Native.Ansi("1-2"), Native.Ansi(@"(\d)-(\d)"), Native.Ansi("$2-$1"))));
@@ -115,7 +115,7 @@ public unsafe class RegexTests
             found.Add(*Module.IntIteratorDereference(it));
         Assert.Equal(new[] { 0, 1, 2 }, found);
         Module.IntVectorDestroy(numbers);
-        ATL.k* name = Native.CString();
+        ATL.CString* name = Native.CString();
         Assert.Equal("y", Native.Text(Module.arw(re, name, 2)));
         Assert.Equal("", Native.Text(Module.arw(re, name, 7)));
         Module.alo(re);
@@ -130,7 +130,7 @@ public unsafe class RegexTests
         Assert.Equal(3, Module.aqv(groups));
         Assert.Equal(1, Module.aqw(groups));
         Assert.Equal(0, Module.aqx(groups));
-        ATL.k* value = Native.CString();
+        ATL.CString* value = Native.CString();
         CMGroup* digit = Module.aqy(groups, Native.New<CMGroup>(), 1);
         Module.aqo((CMCapture*)digit, value);
         Assert.Equal("7", Native.Text(value));
