@@ -632,7 +632,7 @@ static partial class Module
 		return __result;
 	}
 
-	public static unsafe j* abw(j* __result)
+	public static unsafe CTempBuffer* abw(CTempBuffer* __result)
 	{
         __result->m_pStorage = 0;
 		return __result;
@@ -641,7 +641,7 @@ static partial class Module
 	/// <summary>
 	/// Releases only heap storage. Inline storage needs no free.
 	/// </summary>
-	public static unsafe void abx(j* __this)
+	public static unsafe void abx(CTempBuffer* __this)
 	{
         if (__this->m_pStorage != unchecked((int) &__this->m_pBuffer))
         {
@@ -649,14 +649,14 @@ static partial class Module
         }
 	}
 
-	public static unsafe sbyte* aby(j* __this)
+	public static unsafe sbyte* aby(CTempBuffer* __this)
 	{
 		sbyte* functionReturnValue = default(sbyte*);
         functionReturnValue = (sbyte*) __this->m_pStorage;
 		return functionReturnValue;
 	}
 
-	public static unsafe sbyte* abz(j* __this, uint nElements)
+	public static unsafe sbyte* abz(CTempBuffer* __this, uint nElements)
 	{
 		sbyte* functionReturnValue = default(sbyte*);
 		sbyte* storage = default(sbyte*);
@@ -665,7 +665,7 @@ static partial class Module
 		return functionReturnValue;
 	}
 
-	public static unsafe h* aca(h* __result, ushort* psz)
+	public static unsafe CW2A* aca(CW2A* __result, ushort* psz)
 	{
 		// Storage must point at the inline buffer before ado runs, because ado only replaces it
 		// for strings over 128 bytes.
@@ -678,7 +678,7 @@ static partial class Module
 	/// Frees the converted string only when it lives on the heap. The inline buffer belongs to the
 	/// object itself.
 	/// </summary>
-	public static unsafe void acb(h* __this)
+	public static unsafe void acb(CW2A* __this)
 	{
         if (__this->m_pStorage != unchecked((int) &__this->m_pBuffer))
         {
@@ -686,7 +686,7 @@ static partial class Module
         }
 	}
 
-	public static unsafe sbyte* acc(h* __this)
+	public static unsafe sbyte* acc(CW2A* __this)
 	{
 		sbyte* functionReturnValue = default(sbyte*);
         functionReturnValue = (sbyte*) __this->m_pStorage;
@@ -1161,7 +1161,7 @@ static partial class Module
 		return functionReturnValue;
 	}
 
-	public static unsafe sbyte* adm(j* __this, uint nBytes)
+	public static unsafe sbyte* adm(CTempBuffer* __this, uint nBytes)
 	{
 		sbyte* functionReturnValue = default(sbyte*);
         // Requests over 128 bytes go to the heap through adr. Smaller ones reuse the inline
@@ -1180,7 +1180,7 @@ static partial class Module
 		return functionReturnValue;
 	}
 
-	public static unsafe void adn(j* __this)
+	public static unsafe void adn(CTempBuffer* __this)
 	{
 		yr((void*) __this->m_pStorage);
 	}
@@ -1192,7 +1192,7 @@ static partial class Module
 	/// 22 bytes and fit in the inline buffer, while 70 characters need 71 * 2 = 142 bytes and go to
 	/// the heap.
 	/// </summary>
-	public static unsafe void ado(h* __this,
+	public static unsafe void ado(CW2A* __this,
 	                              ushort* psz,
 	                              uint nCodePage)
 	{
@@ -1258,7 +1258,7 @@ static partial class Module
 		return functionReturnValue;
 	}
 
-	public static unsafe void adr(j* __this, uint nBytes)
+	public static unsafe void adr(CTempBuffer* __this, uint nBytes)
 	{
 		sbyte* buffer = default(sbyte*);
         buffer = (sbyte*) yq(nBytes);

@@ -60,7 +60,7 @@ namespace ATL
     /// CW2A: the storage address, then the 128-byte inline buffer.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 132)]
-    internal struct h
+    internal struct CW2A
     {
         public int m_pStorage;
         public byte m_pBuffer;
@@ -70,7 +70,7 @@ namespace ATL
     /// CTempBuffer: the storage address, then the 128-byte inline buffer.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 132)]
-    internal struct j
+    internal struct CTempBuffer
     {
         public int m_pStorage;
         public byte m_pBuffer;

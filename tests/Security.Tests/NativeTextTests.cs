@@ -17,12 +17,12 @@ public unsafe class NativeTextTests
     [Fact]
     public void ConvertsWideTextInlineOrOnTheHeap()
     {
-        ATL.h* shortText = Module.aca(Native.New<ATL.h>(), Wide("hello"));
+        ATL.CW2A* shortText = Module.aca(Native.New<ATL.CW2A>(), Wide("hello"));
         Assert.Equal((long)&shortText->m_pBuffer, (long)Module.acc(shortText));
         Assert.Equal("hello", new string(Module.acc(shortText)));
         Module.acb(shortText);
         string text = new string('w', 70);
-        ATL.h* longText = Module.aca(Native.New<ATL.h>(), Wide(text));
+        ATL.CW2A* longText = Module.aca(Native.New<ATL.CW2A>(), Wide(text));
         Assert.NotEqual((long)&longText->m_pBuffer, (long)Module.acc(longText));
         Assert.Equal(text, new string(Module.acc(longText)));
         Module.acb(longText);
@@ -31,7 +31,7 @@ public unsafe class NativeTextTests
     [Fact]
     public void RaisesHResultsAsExceptions()
     {
-        var full = Assert.Throws<COMException>(() => { Module.aca(Native.New<ATL.h>(), Wide(new string('€', 10))); });
+        var full = Assert.Throws<COMException>(() => { Module.aca(Native.New<ATL.CW2A>(), Wide(new string('€', 10))); });
         Assert.Equal(unchecked((int)0x8007007A), full.ErrorCode);
         Assert.Throws<OutOfMemoryException>(() => Module.yx(unchecked((int)Module.E_OUTOFMEMORY)));
         Assert.Equal(unchecked((int)0x80004005), Assert.Throws<COMException>(() => Module.yx(unchecked((int)0x80004005))).ErrorCode);
@@ -40,13 +40,13 @@ public unsafe class NativeTextTests
     [Fact]
     public void TempBufferIsInlineUpTo128BytesAndOnTheHeapAbove()
     {
-        ATL.j* small = Native.New<ATL.j>();
+        ATL.CTempBuffer* small = Native.New<ATL.CTempBuffer>();
         small->m_pStorage = -1;
         Assert.Equal(0L, (long)Module.aby(Module.abw(small)));
         Assert.Equal((long)&small->m_pBuffer, (long)Module.abz(small, 128));
         Assert.Equal((long)&small->m_pBuffer, (long)Module.aby(small));
         Module.abx(small);
-        ATL.j* big = Module.abw(Native.New<ATL.j>());
+        ATL.CTempBuffer* big = Module.abw(Native.New<ATL.CTempBuffer>());
         sbyte* storage = Module.abz(big, 129);
         Assert.NotEqual((long)&big->m_pBuffer, (long)storage);
         Assert.Equal((long)storage, (long)Module.aby(big));
