@@ -83,7 +83,7 @@ unsafe internal partial class Module
     {   
         // The cast throws InvalidCastException if the slot holds an object of another type, so a
         // wrapper must only be unwrapped as the type it was constructed with.
-        Object result = ach((z*)self);
+        Object result = ach((ObjectRoot*)self);
         return (DataRow)result;
     }
 
@@ -102,7 +102,7 @@ unsafe internal partial class Module
 
     public static DataRowCollection UnwrapDataRowCollection( CMDataRowCollection* self )
     {   
-        Object result = ach((z*)self);
+        Object result = ach((ObjectRoot*)self);
         return (DataRowCollection)result;
     }
 
@@ -121,7 +121,7 @@ unsafe internal partial class Module
 
     public static DataColumn UnwrapDataColumn( CMDataColumn* self )
     {   
-        Object result = ach((z*)self);
+        Object result = ach((ObjectRoot*)self);
         return (DataColumn)result;
     }
 
@@ -140,7 +140,7 @@ unsafe internal partial class Module
 
     public static DataColumnCollection UnwrapDataColumnCollection( CMDataColumnCollection* self )
     {   
-        Object result = ach((z*)self);
+        Object result = ach((ObjectRoot*)self);
         return (DataColumnCollection)result;
     }
 
@@ -161,7 +161,7 @@ unsafe internal partial class Module
 
     public static DataTable UnwrapDataTable( CMDataTable* self )
     {   
-        Object result = ach((z*)self);
+        Object result = ach((ObjectRoot*)self);
         return (DataTable)result;
     }
 
@@ -180,7 +180,7 @@ unsafe internal partial class Module
 
     public static DataTableCollection UnwrapDataTableCollection( CMDataTableCollection* self )
     {   
-        Object result = ach((z*)self);
+        Object result = ach((ObjectRoot*)self);
         return (DataTableCollection)result;
     }
 
@@ -192,7 +192,7 @@ unsafe internal partial class Module
     
 	public static DataSet UnwrapDataSet(CMDataSet* self)
 	{
- 		object result = ach((z*)self);
+ 		object result = ach((ObjectRoot*)self);
 		return (DataSet)result;
 	}
 
@@ -210,7 +210,7 @@ unsafe internal partial class Module
 	{
  		// Unlike the Construct methods, this writes into an already constructed wrapper instead of
  		// initialising a new one.
- 		RootAssign((z*)self, (object)value);
+ 		RootAssign((ObjectRoot*)self, (object)value);
 		return self;
 	}
 
@@ -358,7 +358,7 @@ unsafe internal partial class Module
 
 	public static OleDbConnection UnwrapOleDbConnection(CMOleDbConnection* self)
 	{
- 		object result = ach((z*)self);
+ 		object result = ach((ObjectRoot*)self);
 		return (OleDbConnection)result;
 	}
 
@@ -370,25 +370,25 @@ unsafe internal partial class Module
 
 	public static CMOleDbConnection* SetOleDbConnection(CMOleDbConnection* self, OleDbConnection value)
 	{
- 		RootAssign((z*)self, (object)value);
+ 		RootAssign((ObjectRoot*)self, (object)value);
 		return self;
 	}
 
 	public static OleDbCommand UnwrapOleDbCommand(CMOleDbCommand* self)
 	{
- 		object result = ach((z*)self);
+ 		object result = ach((ObjectRoot*)self);
 		return (OleDbCommand)result;
 	}
 
 	public static CMOleDbCommand* SetOleDbCommand(CMOleDbCommand* self, OleDbCommand value)
 	{
- 		RootAssign((z*)self, (object)value);
+ 		RootAssign((ObjectRoot*)self, (object)value);
 		return self;
 	}
 
 	public static OleDbDataAdapter UnwrapOleDbDataAdapter(CMOleDbDataAdapter* self)
 	{
- 		object result = ach((z*)self);
+ 		object result = ach((ObjectRoot*)self);
 		return (OleDbDataAdapter)result;
 	}
 
@@ -400,7 +400,7 @@ unsafe internal partial class Module
 
 	public static CMOleDbDataAdapter* SetOleDbDataAdapter(CMOleDbDataAdapter* self, OleDbDataAdapter value)
 	{
- 		RootAssign((z*)self, (object)value);
+ 		RootAssign((ObjectRoot*)self, (object)value);
 		return self;
 	}
 

@@ -60,7 +60,7 @@ internal partial class Module
     }
     public static unsafe ProcessStartInfo aed(CMProcessStartInfo* b)
     {
-        object target = Module.ach((z*)b);
+        object target = Module.ach((ObjectRoot*)b);
         return (ProcessStartInfo)target;
     }
     public static unsafe ProcessStartInfo aee(CMProcessStartInfo* b)
@@ -87,7 +87,7 @@ internal partial class Module
     }
     public static unsafe Process aeh(CMProcess* b)
     {
-        object target = Module.ach((z*)b);
+        object target = Module.ach((ObjectRoot*)b);
         return (Process)target;
     }
     public static unsafe Process aei(CMProcess* b)
@@ -528,7 +528,7 @@ internal partial class Module
     }
     public static unsafe Exception ahg(CMException* b)
     {
-        object target = Module.ach((z*)b);
+        object target = Module.ach((ObjectRoot*)b);
         return (Exception)target;
     }
     public static unsafe Exception ahh(CMException* b)
@@ -537,7 +537,7 @@ internal partial class Module
     }
     public static unsafe ArgumentException ahi(CMArgumentException* b)
     {
-        object target = Module.ach((z*)b);
+        object target = Module.ach((ObjectRoot*)b);
         return (ArgumentException)target;
     }
     public static unsafe ArgumentException ahj(CMArgumentException* b)
@@ -546,7 +546,7 @@ internal partial class Module
     }
     public static unsafe StreamReader ahk(CMStreamReader* b)
     {
-        object target = Module.ach((z*)b);
+        object target = Module.ach((ObjectRoot*)b);
         return (StreamReader)target;
     }
     public static unsafe StreamReader ahl(CMStreamReader* b)
@@ -556,18 +556,18 @@ internal partial class Module
     [SpecialName]
     public static unsafe CMObject* zp(CMObject* b)
     {
-        Module.acf((z*)b);
+        Module.acf((ObjectRoot*)b);
         return b;
     }
     [SpecialName]
     public static unsafe CMObject* zp(CMObject* b, CMObject* o)
     {
-        Module.acf((z*)b, (z*)o);
+        Module.acf((ObjectRoot*)b, (ObjectRoot*)o);
         return b;
     }
     public static unsafe CMObject* ahm(CMObject* b, CMObject* r)
     {
-        Module.ahx((z*)b, (z*)r);
+        Module.ahx((ObjectRoot*)b, (ObjectRoot*)r);
         CMObject* result = b;
         return result;
     }
@@ -592,7 +592,7 @@ internal partial class Module
     public static unsafe int ahq(CMObject* b)
     {
         // Reports 1 when the handle's target is null, as after acf with no source object.
-        bool isNull = Module.ach((z*)b) == null;
+        bool isNull = Module.ach((ObjectRoot*)b) == null;
         return isNull ? 1 : 0;
     }
     public static unsafe ATL.CString* ahr(CMException* b, ATL.CString* c)
@@ -626,7 +626,7 @@ internal partial class Module
         return c;
     }
     [SpecialName]
-    public static unsafe z* acf(z* b)
+    public static unsafe ObjectRoot* acf(ObjectRoot* b)
     {
         // A handle to null is allocated, not left at zero, so later assignment through ahx can set
         // Target on a handle that already exists.
@@ -635,7 +635,7 @@ internal partial class Module
         return b;
     }
     [SpecialName]
-    public static unsafe z* acf(z* b, z* r)
+    public static unsafe ObjectRoot* acf(ObjectRoot* b, ObjectRoot* r)
     {
         // Copying allocates a second handle to the same target, so each copy owns its handle and
         // releasing one copy leaves the other valid.
@@ -643,7 +643,7 @@ internal partial class Module
         *(int*)b = handle;
         return b;
     }
-    public static unsafe z* ahx(z* b, z* r)
+    public static unsafe ObjectRoot* ahx(ObjectRoot* b, ObjectRoot* r)
     {
         object target = null;
         target = Module.ach(r);
@@ -655,7 +655,7 @@ internal partial class Module
     }
     public static unsafe MDMLib.MDMObject ahy(CMMDMObject* b)
     {
-        return Module.ajd((aa*)b);
+        return Module.ajd((MDMObjectRoot*)b);
     }
     public static unsafe MDMLib.MDMObject ahz(CMMDMObject* b)
     {
@@ -663,7 +663,7 @@ internal partial class Module
     }
     public static unsafe MDMLib.Variable aia(CMVariable* b)
     {
-        return Module.aje((ab*)b);
+        return Module.aje((VariableRoot*)b);
     }
     public static unsafe MDMLib.Variable aib(CMVariable* b)
     {
@@ -672,18 +672,18 @@ internal partial class Module
     [SpecialName]
     public static unsafe CMVariableInstance* aaf(CMVariableInstance* b, MDMLib.VariableInstance o)
     {
-        Module.acm((ac*)b, o);
+        Module.acm((VariableInstanceRoot*)b, o);
         return b;
     }
     [SpecialName]
     public static unsafe CMVariable* aae(CMVariable* b, MDMLib.Variable o)
     {
-        Module.ack((ab*)b, o);
+        Module.ack((VariableRoot*)b, o);
         return b;
     }
     public static unsafe MDMLib.VariableInstance aic(CMVariableInstance* b)
     {
-        return Module.ajf((ac*)b);
+        return Module.ajf((VariableInstanceRoot*)b);
     }
     public static unsafe MDMLib.VariableInstance aid(CMVariableInstance* b)
     {
@@ -692,12 +692,12 @@ internal partial class Module
     [SpecialName]
     public static unsafe CMVariables* aag(CMVariables* b, MDMLib.Variables o)
     {
-        Module.aco((ad*)b, o);
+        Module.aco((VariablesRoot*)b, o);
         return b;
     }
     public static unsafe MDMLib.Variables aie(CMVariables* b)
     {
-        return Module.ajg((ad*)b);
+        return Module.ajg((VariablesRoot*)b);
     }
     public static unsafe MDMLib.Variables aif(CMVariables* b)
     {
@@ -705,7 +705,7 @@ internal partial class Module
     }
     public static unsafe MDMLib.Document aig(CMDocument* b)
     {
-        return Module.ajh((ae*)b);
+        return Module.ajh((DocumentRoot*)b);
     }
     public static unsafe MDMLib.Document aih(CMDocument* b)
     {
@@ -770,11 +770,11 @@ internal partial class Module
     }
     public static unsafe void aix(CMVariableInstance* b)
     {
-        Module.acn((ac*)b);
+        Module.acn((VariableInstanceRoot*)b);
     }
     public static unsafe void aiz(CMVariables* b)
     {
-        Module.acq((ad*)b);
+        Module.acq((VariablesRoot*)b);
     }
     [SpecialName]
     [return: MarshalAs(UnmanagedType.U1)]
@@ -783,48 +783,48 @@ internal partial class Module
         // The strings are equal when the comparison returns zero.
         return Module.bbe(str1, psz2) == 0;
     }
-    public static unsafe MDMObject ajd(aa* b)
+    public static unsafe MDMObject ajd(MDMObjectRoot* b)
     {
         object target = GCHandle.FromIntPtr(new IntPtr(*(int*)b)).Target;
         return (MDMObject)target;
     }
-    public static unsafe MDMLib.Variable aje(ab* b)
+    public static unsafe MDMLib.Variable aje(VariableRoot* b)
     {
         object target = GCHandle.FromIntPtr(new IntPtr(*(int*)b)).Target;
         return (MDMLib.Variable)target;
     }
     [SpecialName]
-    public static unsafe ac* acm(ac* b, MDMLib.VariableInstance t)
+    public static unsafe VariableInstanceRoot* acm(VariableInstanceRoot* b, MDMLib.VariableInstance t)
     {
         int handle = GCHandle.ToIntPtr(GCHandle.Alloc(t)).ToInt32();
         *(int*)b = handle;
         return b;
     }
     [SpecialName]
-    public static unsafe ab* ack(ab* b, MDMLib.Variable t)
+    public static unsafe VariableRoot* ack(VariableRoot* b, MDMLib.Variable t)
     {
         int handle = GCHandle.ToIntPtr(GCHandle.Alloc(t)).ToInt32();
         *(int*)b = handle;
         return b;
     }
-    public static unsafe MDMLib.VariableInstance ajf(ac* b)
+    public static unsafe MDMLib.VariableInstance ajf(VariableInstanceRoot* b)
     {
         object target = GCHandle.FromIntPtr(new IntPtr(*(int*)b)).Target;
         return (MDMLib.VariableInstance)target;
     }
     [SpecialName]
-    public static unsafe ad* aco(ad* b, MDMLib.Variables t)
+    public static unsafe VariablesRoot* aco(VariablesRoot* b, MDMLib.Variables t)
     {
         int handle = GCHandle.ToIntPtr(GCHandle.Alloc(t)).ToInt32();
         *(int*)b = handle;
         return b;
     }
-    public static unsafe MDMLib.Variables ajg(ad* b)
+    public static unsafe MDMLib.Variables ajg(VariablesRoot* b)
     {
         object target = GCHandle.FromIntPtr(new IntPtr(*(int*)b)).Target;
         return (MDMLib.Variables)target;
     }
-    public static unsafe MDMLib.Document ajh(ae* b)
+    public static unsafe MDMLib.Document ajh(DocumentRoot* b)
     {
         object target = GCHandle.FromIntPtr(new IntPtr(*(int*)b)).Target;
         return (MDMLib.Document)target;
@@ -845,7 +845,7 @@ internal partial class Module
     }
     public static unsafe DataLinkHelperClass ajl(CMDataLinkHelperClass* b)
     {
-        return Module.ajv((bt*)b);
+        return Module.ajv((DataLinkHelperClassRoot*)b);
     }
     public static unsafe DataLinkHelperClass ajm(CMDataLinkHelperClass* b)
     {
@@ -864,7 +864,7 @@ internal partial class Module
         Module.zu((CMException*)b);
     }
     [SpecialName]
-    public static unsafe bt* ajs(bt* b)
+    public static unsafe DataLinkHelperClassRoot* ajs(DataLinkHelperClassRoot* b)
     {
         // The handle starts out pointing at null so aju can later set the helper object without
         // allocating a new one.
@@ -872,14 +872,14 @@ internal partial class Module
         *(int*)b = handle;
         return b;
     }
-    public static unsafe void ajt(bt* b)
+    public static unsafe void ajt(DataLinkHelperClassRoot* b)
     {
         // After freeing, the stored value is set to zero so the wrapper no longer holds a handle
         // value that was already freed.
         GCHandle.FromIntPtr(new IntPtr(*(int*)b)).Free();
         *(int*)b = 0;
     }
-    public static unsafe bt* aju(bt* b, DataLinkHelperClass t)
+    public static unsafe DataLinkHelperClassRoot* aju(DataLinkHelperClassRoot* b, DataLinkHelperClass t)
     {
         // This only replaces the target; the handle must have come from ajs and not yet been freed
         // by ajt.
@@ -887,7 +887,7 @@ internal partial class Module
         gcHandle.Target = t;
         return b;
     }
-    public static unsafe DataLinkHelperClass ajv(bt* b)
+    public static unsafe DataLinkHelperClass ajv(DataLinkHelperClassRoot* b)
     {
         object target = GCHandle.FromIntPtr(new IntPtr(*(int*)b)).Target;
         return (DataLinkHelperClass)target;

@@ -683,7 +683,7 @@ namespace Anonymous {
             // The wrapper holds the managed object as a plain object. The cast throws
             // InvalidCastException if a different type was stored under this wrapper. The same
             // applies to every ach-based getter below.
-            object result = Anonymous.Module.ach((z*)@this);
+            object result = Anonymous.Module.ach((ObjectRoot*)@this);
             return (Capture)result;
         }
         
@@ -699,7 +699,7 @@ namespace Anonymous {
         }
         
         public static unsafe CaptureCollection apy(CMCaptureCollection* @this) {
-            object result = Anonymous.Module.ach((z*)@this);
+            object result = Anonymous.Module.ach((ObjectRoot*)@this);
             return (CaptureCollection)result;
         }
         
@@ -718,7 +718,7 @@ namespace Anonymous {
         }
         
         public static unsafe Group aqa(CMGroup* @this) {
-            object result = Anonymous.Module.ach((z*)@this);
+            object result = Anonymous.Module.ach((ObjectRoot*)@this);
             return (Group)result;
         }
         
@@ -734,7 +734,7 @@ namespace Anonymous {
         }
         
         public static unsafe GroupCollection aqc(CMGroupCollection* @this) {
-            object result = Anonymous.Module.ach((z*)@this);
+            object result = Anonymous.Module.ach((ObjectRoot*)@this);
             return (GroupCollection)result;
         }
         
@@ -750,7 +750,7 @@ namespace Anonymous {
         }
         
         public static unsafe Match aqe(CMMatch* @this) {
-            object result = Anonymous.Module.ach((z*)@this);
+            object result = Anonymous.Module.ach((ObjectRoot*)@this);
             return (Match)result;
         }
         
@@ -766,7 +766,7 @@ namespace Anonymous {
         }
         
         public static unsafe MatchCollection aqg(CMMatchCollection* @this) {
-            object result = Anonymous.Module.ach((z*)@this);
+            object result = Anonymous.Module.ach((ObjectRoot*)@this);
             return (MatchCollection)result;
         }
         
@@ -776,7 +776,7 @@ namespace Anonymous {
         }
         
         public static unsafe Regex aqi(CMRegex* @this) {
-            object result = Anonymous.Module.ach((z*)@this);
+            object result = Anonymous.Module.ach((ObjectRoot*)@this);
             return (Regex)result;
         }
         

@@ -830,20 +830,20 @@ internal partial class Module
    [System.Runtime.CompilerServices.SpecialName]
    public static unsafe CMDocument* CMDocumentConstruct(CMDocument* self, MDMLib.Document document)
    {
-      DocumentRootConstruct((ae*)self, document);
+      DocumentRootConstruct((DocumentRoot*)self, document);
       return self;
    }
 
    [System.Runtime.CompilerServices.SpecialName]
    public static unsafe CMSource* CMSourceConstruct(CMSource* self, CDSCLib.Source source)
    {
-      SourceRootConstruct((ak*)self, source);
+      SourceRootConstruct((SourceRoot*)self, source);
       return self;
    }
 
    public static unsafe SPSSMR.Data.ConnectionString GetConnectionStringObject(CMConnectionString* self)
    {
-      object target = ach((z*)self);
+      object target = ach((ObjectRoot*)self);
       return (SPSSMR.Data.ConnectionString)target;
    }
 
@@ -893,7 +893,7 @@ internal partial class Module
 
    public static unsafe SPSSMR.Data.DataSource GetDataSourceObject(CMDataSource* self)
    {
-      object target = ach((z*)self);
+      object target = ach((ObjectRoot*)self);
       return (SPSSMR.Data.DataSource)target;
    }
 
@@ -1038,7 +1038,7 @@ internal partial class Module
 
    public static unsafe void CMSourceDestroy(CMSource* self)
    {
-      adk((ak*)self);
+      adk((SourceRoot*)self);
    }
 
    public static unsafe void DataSourceClose(CMDataSource* self)
@@ -1053,7 +1053,7 @@ internal partial class Module
 
    public static unsafe void CMDocumentDestroy(CMDocument* self)
    {
-      acs((ae*)self);
+      acs((DocumentRoot*)self);
    }
 
    [System.Runtime.CompilerServices.SpecialName]
@@ -1064,7 +1064,7 @@ internal partial class Module
    }
 
    [System.Runtime.CompilerServices.SpecialName]
-   public static unsafe ae* DocumentRootConstruct(ae* self, MDMLib.Document target)
+   public static unsafe DocumentRoot* DocumentRootConstruct(DocumentRoot* self, MDMLib.Document target)
    {
       // The GCHandle keeps the managed document reachable while only native memory refers to it.
       // The handle is stored as a 32-bit value in the first word, so this layout assumes 32-bit
@@ -1076,7 +1076,7 @@ internal partial class Module
    }
 
    [System.Runtime.CompilerServices.SpecialName]
-   public static unsafe ak* SourceRootConstruct(ak* self, CDSCLib.Source target)
+   public static unsafe SourceRoot* SourceRootConstruct(SourceRoot* self, CDSCLib.Source target)
    {
       // As with the document root, the source is pinned in reach by a GCHandle that is stored as a
       // 32-bit value and must be released by the destroy path.
@@ -1102,7 +1102,7 @@ internal partial class Module
 
    public static unsafe System.Collections.Specialized.StringCollection GetStringCollectionObject(CMStringCollection* self)
    {
-      object target = ach((z*)self);
+      object target = ach((ObjectRoot*)self);
       return (System.Collections.Specialized.StringCollection)target;
    }
 
@@ -1122,7 +1122,7 @@ internal partial class Module
 
    public static unsafe SPSSMR.Data.Transformations.DataSources GetDataSourcesObject(CMDataSources* self)
    {
-      object target = ach((z*)self);
+      object target = ach((ObjectRoot*)self);
       return (SPSSMR.Data.Transformations.DataSources)target;
    }
 
@@ -1134,7 +1134,7 @@ internal partial class Module
 
    public static unsafe SPSSMR.Data.Transformations.DataSources SetDataSources(CMDataSources* self, SPSSMR.Data.Transformations.DataSources dataSources)
    {
-      RootAssign((z*)self, (object)dataSources);
+      RootAssign((ObjectRoot*)self, (object)dataSources);
       // The object is read back through the handle rather than returning the argument, so the
       // caller sees what is actually stored.
       SPSSMR.Data.Transformations.DataSources current = GetDataSourcesObject(self);
@@ -1143,7 +1143,7 @@ internal partial class Module
 
    public static unsafe SPSSMR.Data.Transformations.Job GetJobObject(CMJob* self)
    {
-      object target = ach((z*)self);
+      object target = ach((ObjectRoot*)self);
       return (SPSSMR.Data.Transformations.Job)target;
    }
 
@@ -1155,7 +1155,7 @@ internal partial class Module
 
    public static unsafe CMJob* SetJob(CMJob* self, SPSSMR.Data.Transformations.Job job)
    {
-      RootAssign((z*)self, (object)job);
+      RootAssign((ObjectRoot*)self, (object)job);
       return self;
    }
 
@@ -1202,7 +1202,7 @@ internal partial class Module
       zs((CMObject*)self);
    }
 
-   public static unsafe z* RootAssign(z* self, object target)
+   public static unsafe ObjectRoot* RootAssign(ObjectRoot* self, object target)
    {
       // The existing handle is rebuilt from the stored 32-bit word and retargeted, so no new
       // handle is allocated and the word stays the same. The word must already hold a live handle.

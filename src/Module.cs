@@ -148,7 +148,7 @@ static partial class Module
 
 	public static unsafe CMObject* zp(CMObject* __result, object o)
 	{
-		acf((z*) __result, o);
+		acf((ObjectRoot*) __result, o);
 		return __result;
 	}
 
@@ -156,7 +156,7 @@ static partial class Module
 	{
 		object functionReturnValue = default(object);
 		
-		functionReturnValue = ach((z*) __this);
+		functionReturnValue = ach((ObjectRoot*) __this);
 		
 		return functionReturnValue;
 	}
@@ -177,7 +177,7 @@ static partial class Module
 
 	public static unsafe void zs(CMObject* __this)
 	{
-		acg((z*) __this);
+		acg((ObjectRoot*) __this);
 	}
 
 	public static unsafe CMArgumentException* zt(CMArgumentException* __result, CMArgumentException* o)
@@ -244,7 +244,7 @@ static partial class Module
 
 	public static unsafe CMMDMObject* aad(CMMDMObject* __result, MDMLib.MDMObject o)
 	{
-		aci((aa*) __result, o);
+		aci((MDMObjectRoot*) __result, o);
 		return __result;
 	}
 
@@ -253,37 +253,37 @@ static partial class Module
 	/// </summary>
 	public static unsafe CMMDMObject* aad(CMMDMObject* __result, CMMDMObject* o)
 	{
-		aci((aa*) __result, ahz(o));
+		aci((MDMObjectRoot*) __result, ahz(o));
 		return __result;
 	}
 
 	public static unsafe CMVariable* aae(CMVariable* __result, CMVariable* o)
 	{
-		ack((ab*) __result, aib(o));
+		ack((VariableRoot*) __result, aib(o));
 		return __result;
 	}
 
 	public static unsafe CMVariableInstance* aaf(CMVariableInstance* __result, CMVariableInstance* o)
 	{
-		acm((ac*) __result, aid(o));
+		acm((VariableInstanceRoot*) __result, aid(o));
 		return __result;
 	}
 
 	public static unsafe CMVariables* aag(CMVariables* __result, CMVariables* o)
 	{
-		aco((ad*) __result, aif(o));
+		aco((VariablesRoot*) __result, aif(o));
 		return __result;
 	}
 
 	public static unsafe CMDocument* aah(CMDocument* __result, CMDocument* o)
 	{
-		DocumentRootConstruct((ae*) __result, aih(o));
+		DocumentRootConstruct((DocumentRoot*) __result, aih(o));
 		return __result;
 	}
 
 	public static unsafe CMColumn* aai(CMColumn* __result, CDSCLib.Column o)
 	{
-		act((af*) __result, o);
+		act((ColumnRoot*) __result, o);
 		return __result;
 	}
 
@@ -291,7 +291,7 @@ static partial class Module
 	{
 		CDSCLib.Column functionReturnValue = null;
 		
-		functionReturnValue = acv((af*) __this);
+		functionReturnValue = acv((ColumnRoot*) __this);
 		
 		return functionReturnValue;
 	}
@@ -307,13 +307,13 @@ static partial class Module
 
 	public static unsafe CMColumn* aai(CMColumn* __result, CMColumn* o)
 	{
-		act((af*) __result, aak(o));
+		act((ColumnRoot*) __result, aak(o));
 		return __result;
 	}
 
 	public static unsafe CMDataBinding* aal(CMDataBinding* __result, CDSCLib.DataBinding o)
 	{
-		acw((ag*) __result, o);
+		acw((DataBindingRoot*) __result, o);
 		return __result;
 	}
 
@@ -321,7 +321,7 @@ static partial class Module
 	{
 		CDSCLib.DataBinding functionReturnValue = null;
 		
-		functionReturnValue = acy((ag*) __this);
+		functionReturnValue = acy((DataBindingRoot*) __this);
 		
 		return functionReturnValue;
 	}
@@ -337,13 +337,13 @@ static partial class Module
 
 	public static unsafe CMDataBinding* aal(CMDataBinding* __result, CMDataBinding* o)
 	{
-		acw((ag*) __result, aan(o));
+		acw((DataBindingRoot*) __result, aan(o));
 		return __result;
 	}
 
 	public static unsafe CMDataBindings* aao(CMDataBindings* __result, CDSCLib.DataBindings o)
 	{
-		acz((ah*) __result, o);
+		acz((DataBindingsRoot*) __result, o);
 		return __result;
 	}
 
@@ -351,7 +351,7 @@ static partial class Module
 	{
 		CDSCLib.DataBindings functionReturnValue = null;
 		
-		functionReturnValue = adb((ah*) __this);
+		functionReturnValue = adb((DataBindingsRoot*) __this);
 		
 		return functionReturnValue;
 	}
@@ -367,13 +367,13 @@ static partial class Module
 
 	public static unsafe CMDataBindings* aao(CMDataBindings* __result, CMDataBindings* o)
 	{
-		acz((ah*) __result, aaq(o));
+		acz((DataBindingsRoot*) __result, aaq(o));
 		return __result;
 	}
 
 	public static unsafe CMCommand* aar(CMCommand* __result, CDSCLib.Command o)
 	{
-		adc((ai*) __result, o);
+		adc((CommandRoot*) __result, o);
 		return __result;
 	}
 
@@ -381,7 +381,7 @@ static partial class Module
 	{
 		CDSCLib.Command functionReturnValue = null;
 		
-		functionReturnValue = adf((ai*) __this);
+		functionReturnValue = adf((CommandRoot*) __this);
 		
 		return functionReturnValue;
 	}
@@ -397,13 +397,13 @@ static partial class Module
 
 	public static unsafe CMCommand* aar(CMCommand* __result, CMCommand* o)
 	{
-		adc((ai*) __result, aat(o));
+		adc((CommandRoot*) __result, aat(o));
 		return __result;
 	}
 
 	public static unsafe CMCommands* aau(CMCommands* __result, CDSCLib.Commands o)
 	{
-		adg((aj*) __result, o);
+		adg((CommandsRoot*) __result, o);
 		return __result;
 	}
 
@@ -411,7 +411,7 @@ static partial class Module
 	{
 		CDSCLib.Commands functionReturnValue = null;
 		
-		functionReturnValue = adi((aj*) __this);
+		functionReturnValue = adi((CommandsRoot*) __this);
 		
 		return functionReturnValue;
 	}
@@ -427,7 +427,7 @@ static partial class Module
 
 	public static unsafe CMCommands* aau(CMCommands* __result, CMCommands* o)
 	{
-		adg((aj*) __result, aaw(o));
+		adg((CommandsRoot*) __result, aaw(o));
 		return __result;
 	}
 
@@ -435,7 +435,7 @@ static partial class Module
 	{
 		CDSCLib.Source functionReturnValue = null;
 		
-		functionReturnValue = adl((ak*) __this);
+		functionReturnValue = adl((SourceRoot*) __this);
 		
 		return functionReturnValue;
 	}
@@ -451,7 +451,7 @@ static partial class Module
 
 	public static unsafe CMSource* aaz(CMSource* __result, CMSource* o)
 	{
-		SourceRootConstruct((ak*) __result, aay(o));
+		SourceRootConstruct((SourceRoot*) __result, aay(o));
 		return __result;
 	}
 
@@ -481,7 +481,7 @@ static partial class Module
 
 	public static unsafe void abe(CMMDMObject* __this)
 	{
-		acj((aa*) __this);
+		acj((MDMObjectRoot*) __this);
 	}
 
 	/// <summary>
@@ -517,7 +517,7 @@ static partial class Module
 
 	public static unsafe void abi(CMColumn* __this)
 	{
-		acu((af*) __this);
+		acu((ColumnRoot*) __this);
 	}
 
 	public static unsafe int abj(CMDataBindings* __this)
@@ -552,7 +552,7 @@ static partial class Module
 
 	public static unsafe void abl(CMDataBinding* __this)
 	{
-		acx((ag*) __this);
+		acx((DataBindingRoot*) __this);
 	}
 
 	/// <summary>
@@ -571,7 +571,7 @@ static partial class Module
 
 	public static unsafe void abn(CMDataBindings* __this)
 	{
-		ada((ah*) __this);
+		ada((DataBindingsRoot*) __this);
 	}
 
 	public static unsafe int abo(CMCommands* __this)
@@ -604,7 +604,7 @@ static partial class Module
 
 	public static unsafe void abq(CMCommand* __this)
 	{
-		ade((ai*) __this);
+		ade((CommandRoot*) __this);
 	}
 
 	/// <summary>
@@ -623,7 +623,7 @@ static partial class Module
 
 	public static unsafe void abs(CMCommands* __this)
 	{
-		adh((aj*) __this);
+		adh((CommandsRoot*) __this);
 	}
 
 	public static unsafe f* abt(f* __result)
@@ -708,7 +708,7 @@ static partial class Module
 	/// int. Each Alloc must be paired with the matching free routine, or the target stays reachable
 	/// and never gets collected.
 	/// </summary>
-	public static unsafe z* acf(z* __result, object t)
+	public static unsafe ObjectRoot* acf(ObjectRoot* __result, object t)
 	{
 		GCHandle handle = default(GCHandle);
 		GCHandle h = default(GCHandle);
@@ -724,7 +724,7 @@ static partial class Module
 	/// Frees the handle and zeroes the slot. Calling it a second time on the same wrapper would
 	/// build a GCHandle from 0.
 	/// </summary>
-	public static unsafe void acg(z* __this)
+	public static unsafe void acg(ObjectRoot* __this)
 	{
 		GCHandle cp = default(GCHandle);
 		GCHandle gc = default(GCHandle);
@@ -740,7 +740,7 @@ static partial class Module
 	/// Reads the managed object back through the stored handle. It is valid only between the
 	/// allocating routine and the freeing one.
 	/// </summary>
-	public static unsafe object ach(z* __this)
+	public static unsafe object ach(ObjectRoot* __this)
 	{
 		object functionReturnValue = default(object);
 		GCHandle h = default(GCHandle);
@@ -755,7 +755,7 @@ static partial class Module
 	/// Starts the wrapper with a handle whose target is null. The handle still has to be freed with
 	/// acj.
 	/// </summary>
-	public static unsafe aa* aci(aa* __result)
+	public static unsafe MDMObjectRoot* aci(MDMObjectRoot* __result)
 	{
 		GCHandle handle = default(GCHandle);
 		GCHandle h = default(GCHandle);
@@ -767,7 +767,7 @@ static partial class Module
 		return __result;
 	}
 
-	public static unsafe aa* aci(aa* __result, MDMLib.MDMObject t)
+	public static unsafe MDMObjectRoot* aci(MDMObjectRoot* __result, MDMLib.MDMObject t)
 	{
 		GCHandle handle = default(GCHandle);
 		GCHandle h = default(GCHandle);
@@ -779,7 +779,7 @@ static partial class Module
 		return __result;
 	}
 
-	public static unsafe void acj(aa* __this)
+	public static unsafe void acj(MDMObjectRoot* __this)
 	{
 		GCHandle cp = default(GCHandle);
 		GCHandle gc = default(GCHandle);
@@ -791,7 +791,7 @@ static partial class Module
 		*(int*) __this = 0;
 	}
 
-	public static unsafe ab* ack(ab* __result)
+	public static unsafe VariableRoot* ack(VariableRoot* __result)
 	{
 		GCHandle handle = default(GCHandle);
 		GCHandle h = default(GCHandle);
@@ -803,7 +803,7 @@ static partial class Module
 		return __result;
 	}
 
-	public static unsafe void acl(ab* __this)
+	public static unsafe void acl(VariableRoot* __this)
 	{
 		GCHandle cp = default(GCHandle);
 		GCHandle gc = default(GCHandle);
@@ -815,7 +815,7 @@ static partial class Module
 		*(int*) __this = 0;
 	}
 
-	public static unsafe ac* acm(ac* __result)
+	public static unsafe VariableInstanceRoot* acm(VariableInstanceRoot* __result)
 	{
 		GCHandle handle = default(GCHandle);
 		GCHandle h = default(GCHandle);
@@ -827,7 +827,7 @@ static partial class Module
 		return __result;
 	}
 
-	public static unsafe void acn(ac* __this)
+	public static unsafe void acn(VariableInstanceRoot* __this)
 	{
 		GCHandle cp = default(GCHandle);
 		GCHandle gc = default(GCHandle);
@@ -839,7 +839,7 @@ static partial class Module
 		*(int*) __this = 0;
 	}
 
-	public static unsafe ad* aco(ad* __result)
+	public static unsafe VariablesRoot* aco(VariablesRoot* __result)
 	{
 		GCHandle handle = default(GCHandle);
 		GCHandle h = default(GCHandle);
@@ -851,7 +851,7 @@ static partial class Module
 		return __result;
 	}
 
-	public static unsafe void acq(ad* __this)
+	public static unsafe void acq(VariablesRoot* __this)
 	{
 		GCHandle cp = default(GCHandle);
 		GCHandle gc = default(GCHandle);
@@ -863,7 +863,7 @@ static partial class Module
 		*(int*) __this = 0;
 	}
 
-	public static unsafe ae* acr(ae* __result)
+	public static unsafe DocumentRoot* acr(DocumentRoot* __result)
 	{
 		GCHandle handle = default(GCHandle);
 		GCHandle h = default(GCHandle);
@@ -875,7 +875,7 @@ static partial class Module
 		return __result;
 	}
 
-	public static unsafe void acs(ae* __this)
+	public static unsafe void acs(DocumentRoot* __this)
 	{
 		GCHandle cp = default(GCHandle);
 		GCHandle gc = default(GCHandle);
@@ -887,7 +887,7 @@ static partial class Module
 		*(int*) __this = 0;
 	}
 
-	public static unsafe af* act(af* __result)
+	public static unsafe ColumnRoot* act(ColumnRoot* __result)
 	{
 		GCHandle handle = default(GCHandle);
 		GCHandle h = default(GCHandle);
@@ -899,7 +899,7 @@ static partial class Module
 		return __result;
 	}
 
-	public static unsafe af* act(af* __result, CDSCLib.Column t)
+	public static unsafe ColumnRoot* act(ColumnRoot* __result, CDSCLib.Column t)
 	{
 		GCHandle handle = default(GCHandle);
 		GCHandle h = default(GCHandle);
@@ -911,7 +911,7 @@ static partial class Module
 		return __result;
 	}
 
-	public static unsafe void acu(af* __this)
+	public static unsafe void acu(ColumnRoot* __this)
 	{
 		GCHandle cp = default(GCHandle);
 		GCHandle gc = default(GCHandle);
@@ -927,7 +927,7 @@ static partial class Module
 	/// The target is cast back to Column, so the handle must have been allocated with a Column or
 	/// with null.
 	/// </summary>
-	public static unsafe CDSCLib.Column acv(af* __this)
+	public static unsafe CDSCLib.Column acv(ColumnRoot* __this)
 	{
 		CDSCLib.Column functionReturnValue = default(CDSCLib.Column);
 		GCHandle h = default(GCHandle);
@@ -938,7 +938,7 @@ static partial class Module
 		return functionReturnValue;
 	}
 
-	public static unsafe ag* acw(ag* __result)
+	public static unsafe DataBindingRoot* acw(DataBindingRoot* __result)
 	{
 		GCHandle handle = default(GCHandle);
 		GCHandle h = default(GCHandle);
@@ -950,7 +950,7 @@ static partial class Module
 		return __result;
 	}
 
-	public static unsafe ag* acw(ag* __result, CDSCLib.DataBinding t)
+	public static unsafe DataBindingRoot* acw(DataBindingRoot* __result, CDSCLib.DataBinding t)
 	{
 		GCHandle handle = default(GCHandle);
 		GCHandle h = default(GCHandle);
@@ -962,7 +962,7 @@ static partial class Module
 		return __result;
 	}
 
-	public static unsafe void acx(ag* __this)
+	public static unsafe void acx(DataBindingRoot* __this)
 	{
 		GCHandle cp = default(GCHandle);
 		GCHandle gc = default(GCHandle);
@@ -974,7 +974,7 @@ static partial class Module
 		*(int*) __this = 0;
 	}
 
-	public static unsafe CDSCLib.DataBinding acy(ag* __this)
+	public static unsafe CDSCLib.DataBinding acy(DataBindingRoot* __this)
 	{
 		CDSCLib.DataBinding functionReturnValue = default(CDSCLib.DataBinding);
 		GCHandle h = default(GCHandle);
@@ -985,7 +985,7 @@ static partial class Module
 		return functionReturnValue;
 	}
 
-	public static unsafe ah* acz(ah* __result)
+	public static unsafe DataBindingsRoot* acz(DataBindingsRoot* __result)
 	{
 		GCHandle handle = default(GCHandle);
 		GCHandle h = default(GCHandle);
@@ -997,7 +997,7 @@ static partial class Module
 		return __result;
 	}
 
-	public static unsafe ah* acz(ah* __result, CDSCLib.DataBindings t)
+	public static unsafe DataBindingsRoot* acz(DataBindingsRoot* __result, CDSCLib.DataBindings t)
 	{
 		GCHandle handle = default(GCHandle);
 		GCHandle h = default(GCHandle);
@@ -1009,7 +1009,7 @@ static partial class Module
 		return __result;
 	}
 
-	public static unsafe void ada(ah* __this)
+	public static unsafe void ada(DataBindingsRoot* __this)
 	{
 		GCHandle cp = default(GCHandle);
 		GCHandle gc = default(GCHandle);
@@ -1021,7 +1021,7 @@ static partial class Module
 		*(int*) __this = 0;
 	}
 
-	public static unsafe CDSCLib.DataBindings adb(ah* __this)
+	public static unsafe CDSCLib.DataBindings adb(DataBindingsRoot* __this)
 	{
 		CDSCLib.DataBindings functionReturnValue = default(CDSCLib.DataBindings);
 		GCHandle h = default(GCHandle);
@@ -1032,7 +1032,7 @@ static partial class Module
 		return functionReturnValue;
 	}
 
-	public static unsafe ai* adc(ai* __result)
+	public static unsafe CommandRoot* adc(CommandRoot* __result)
 	{
 		GCHandle handle = default(GCHandle);
 		GCHandle h = default(GCHandle);
@@ -1044,7 +1044,7 @@ static partial class Module
 		return __result;
 	}
 
-	public static unsafe ai* adc(ai* __result, CDSCLib.Command t)
+	public static unsafe CommandRoot* adc(CommandRoot* __result, CDSCLib.Command t)
 	{
 		GCHandle handle = default(GCHandle);
 		GCHandle h = default(GCHandle);
@@ -1056,7 +1056,7 @@ static partial class Module
 		return __result;
 	}
 
-	public static unsafe void ade(ai* __this)
+	public static unsafe void ade(CommandRoot* __this)
 	{
 		GCHandle cp = default(GCHandle);
 		GCHandle gc = default(GCHandle);
@@ -1068,7 +1068,7 @@ static partial class Module
 		*(int*) __this = 0;
 	}
 
-	public static unsafe CDSCLib.Command adf(ai* __this)
+	public static unsafe CDSCLib.Command adf(CommandRoot* __this)
 	{
 		CDSCLib.Command functionReturnValue = default(CDSCLib.Command);
 		GCHandle h = default(GCHandle);
@@ -1079,7 +1079,7 @@ static partial class Module
 		return functionReturnValue;
 	}
 
-	public static unsafe aj* adg(aj* __result)
+	public static unsafe CommandsRoot* adg(CommandsRoot* __result)
 	{
 		GCHandle handle = default(GCHandle);
 		GCHandle h = default(GCHandle);
@@ -1091,7 +1091,7 @@ static partial class Module
 		return __result;
 	}
 
-	public static unsafe aj* adg(aj* __result, CDSCLib.Commands t)
+	public static unsafe CommandsRoot* adg(CommandsRoot* __result, CDSCLib.Commands t)
 	{
 		GCHandle handle = default(GCHandle);
 		GCHandle h = default(GCHandle);
@@ -1103,7 +1103,7 @@ static partial class Module
 		return __result;
 	}
 
-	public static unsafe void adh(aj* __this)
+	public static unsafe void adh(CommandsRoot* __this)
 	{
 		GCHandle cp = default(GCHandle);
 		GCHandle gc = default(GCHandle);
@@ -1115,7 +1115,7 @@ static partial class Module
 		*(int*) __this = 0;
 	}
 
-	public static unsafe CDSCLib.Commands adi(aj* __this)
+	public static unsafe CDSCLib.Commands adi(CommandsRoot* __this)
 	{
 		CDSCLib.Commands functionReturnValue = default(CDSCLib.Commands);
 		GCHandle h = default(GCHandle);
@@ -1126,7 +1126,7 @@ static partial class Module
 		return functionReturnValue;
 	}
 
-	public static unsafe ak* adj(ak* __result)
+	public static unsafe SourceRoot* adj(SourceRoot* __result)
 	{
 		GCHandle handle = default(GCHandle);
 		GCHandle h = default(GCHandle);
@@ -1138,7 +1138,7 @@ static partial class Module
 		return __result;
 	}
 
-	public static unsafe void adk(ak* __this)
+	public static unsafe void adk(SourceRoot* __this)
 	{
 		GCHandle cp = default(GCHandle);
 		GCHandle gc = default(GCHandle);
@@ -1150,7 +1150,7 @@ static partial class Module
 		*(int*) __this = 0;
 	}
 
-	public static unsafe CDSCLib.Source adl(ak* __this)
+	public static unsafe CDSCLib.Source adl(SourceRoot* __this)
 	{
 		CDSCLib.Source functionReturnValue = default(CDSCLib.Source);
 		GCHandle h = default(GCHandle);

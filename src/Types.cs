@@ -249,67 +249,67 @@ internal struct CMOleDbDataAdapter
 
 // The handle roots the wrappers are cast to; the same one word.
 
-internal struct z
+internal struct ObjectRoot
 {
     private int m_handle;
 }
 
-internal struct aa
+internal struct MDMObjectRoot
 {
     private int m_handle;
 }
 
-internal struct ab
+internal struct VariableRoot
 {
     private int m_handle;
 }
 
-internal struct ac
+internal struct VariableInstanceRoot
 {
     private int m_handle;
 }
 
-internal struct ad
+internal struct VariablesRoot
 {
     private int m_handle;
 }
 
-internal struct ae
+internal struct DocumentRoot
 {
     private int m_handle;
 }
 
-internal struct af
+internal struct ColumnRoot
 {
     private int m_handle;
 }
 
-internal struct ag
+internal struct DataBindingRoot
 {
     private int m_handle;
 }
 
-internal struct ah
+internal struct DataBindingsRoot
 {
     private int m_handle;
 }
 
-internal struct ai
+internal struct CommandRoot
 {
     private int m_handle;
 }
 
-internal struct aj
+internal struct CommandsRoot
 {
     private int m_handle;
 }
 
-internal struct ak
+internal struct SourceRoot
 {
     private int m_handle;
 }
 
-internal struct bt
+internal struct DataLinkHelperClassRoot
 {
     private int m_handle;
 }

@@ -92,7 +92,7 @@ public unsafe class DataSourceTests
         Module.CMRowsetDestroy(other);
         Module.CMRowsetDestroy(r);
         var helper = new MROLEDBLib.DataLinkHelperClass();
-        bt* h = Module.ajs(Native.New<bt>());
+        DataLinkHelperClassRoot* h = Module.ajs(Native.New<DataLinkHelperClassRoot>());
         Assert.Null(Module.ajm((CMDataLinkHelperClass*)h));
         Module.aju(h, helper);
         Assert.Same(helper, Module.ajm((CMDataLinkHelperClass*)h));

@@ -14,8 +14,8 @@ public unsafe class MetadataTests
         Assert.True(Module.ain(v));
         CMVariable* copy = Module.aae(Native.New<CMVariable>(), v);
         Assert.Equal("age", Native.Text(Module.ail(copy, text)));
-        Module.acl((ab*)copy);
-        Module.acl((ab*)v);
+        Module.acl((VariableRoot*)copy);
+        Module.acl((VariableRoot*)v);
         CMVariables* all = Module.aag(Native.New<CMVariables>(), new MDMLib.Variables(
             new MDMLib.VariableInstance { Name = "age", FullName = "q.age", DataType = 1, SourceType = 2, UsageType = 3 },
             new MDMLib.VariableInstance { Name = "id", FullName = "r.id", DataType = 4, IsSystem = true, SourceType = 5, UsageType = 6 }));
