@@ -4,7 +4,7 @@ namespace Anonymous {
     internal partial class Module {
         [global::System.Runtime.CompilerServices.SpecialName]
         public static unsafe ErrorString* ajy(ErrorString* @this, ErrorString* other) {
-            Anonymous.Module.baz((std.x*)@this, (std.x*)other);
+            Anonymous.Module.baz((std.basic_string*)@this, (std.basic_string*)other);
             return @this;
         }
         
@@ -29,7 +29,7 @@ namespace Anonymous {
         }
         
         public static unsafe void akb(ErrorString* @this) {
-            Anonymous.Module.bay((std.x*)@this);
+            Anonymous.Module.bay((std.basic_string*)@this);
         }
         
         public static unsafe void akc(CObject* @this)
@@ -606,13 +606,13 @@ namespace Anonymous {
             Anonymous.Module.aov((CMDataAdapter*)@this);
         }
         
-        public static unsafe std.x* apd(OleDbAccess* @this, std.x* what) {
+        public static unsafe std.basic_string* apd(OleDbAccess* @this, std.basic_string* what) {
             uint cleanup_state = 0U;
             // The string sits at offset 4 of OleDbAccess. It is copied into the caller's what,
             // which is returned so the call can be chained.
-            Anonymous.Module.baz(what, (std.x*)((nint)@this + 4L));
+            Anonymous.Module.baz(what, (std.basic_string*)((nint)@this + 4L));
             cleanup_state |= 1;
-            std.x* result = what;
+            std.basic_string* result = what;
             return result;
         }
         

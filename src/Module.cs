@@ -1288,7 +1288,7 @@ static partial class Module
 	public static unsafe sbyte* adv(std.logic_error* __this)
 	{
 		sbyte* functionReturnValue = default(sbyte*);
-		functionReturnValue = (sbyte*) (bbc((x*) (((byte*) __this) + 12)));
+		functionReturnValue = (sbyte*) (bbc((basic_string*) (((byte*) __this) + 12)));
 		return functionReturnValue;
 	}
 

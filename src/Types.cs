@@ -386,7 +386,7 @@ internal struct ed
 
 internal struct ErrorString
 {
-    private std.x m_str;
+    private std.basic_string m_str;
 }
 
 /// <summary>
@@ -404,7 +404,7 @@ internal struct ErrorText
 internal struct OleDbAccess
 {
     private int m_word;
-    private std.x m_what;
+    private std.basic_string m_what;
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]

@@ -1,4 +1,4 @@
-// Stand-in for the C++ standard library types the module uses: std::string (std.x, 28 bytes),
+// Stand-in for the C++ standard library types the module uses: std::string (basic_string, 28 bytes),
 // logic_error, the vectors and their allocators and iterators, the iterator tags, and the stream
 // sentries.
 using System.Runtime.InteropServices;
@@ -9,7 +9,7 @@ namespace std
     /// std::string: 28 bytes; here the text lives on the heap and its address is the first word.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 28)]
-    internal struct x
+    internal struct basic_string
     {
         private int m_pText;
     }
@@ -21,7 +21,7 @@ namespace std
     internal struct logic_error
     {
         [FieldOffset(12)]
-        public x _Str;
+        public basic_string _Str;
     }
 
     // The vectors: 16 bytes, with first, last and end at 4, 8 and 12.
@@ -164,7 +164,7 @@ namespace Anonymous
         /// <summary>
         /// Constructs a std::string from null-terminated text.
         /// </summary>
-        public static std.x* bba(std.x* @this, sbyte* psz)
+        public static std.basic_string* bba(std.basic_string* @this, sbyte* psz)
         {
             uint n = 0;
             while (psz[n] != 0)
@@ -173,18 +173,18 @@ namespace Anonymous
             return @this;
         }
 
-        public static std.x* baz(std.x* @this, std.x* other)
+        public static std.basic_string* baz(std.basic_string* @this, std.basic_string* other)
         {
             return bba(@this, bbc(other));
         }
 
-        public static void bay(std.x* @this)
+        public static void bay(std.basic_string* @this)
         {
             free((void*)*(int*)@this);
             *(int*)@this = 0;
         }
 
-        public static sbyte* bbc(std.x* @this)
+        public static sbyte* bbc(std.basic_string* @this)
         {
             return (sbyte*)*(int*)@this;
         }

@@ -7,12 +7,12 @@ public unsafe class ErrorTextTests
     public void CopiesAndDestroysAnErrorString()
     {
         ErrorString* a = Native.New<ErrorString>();
-        Module.bba((std.x*)a, Native.Ansi("boom"));
+        Module.bba((std.basic_string*)a, Native.Ansi("boom"));
         ErrorString* b = Module.ajy(Native.New<ErrorString>(), a);
-        Assert.NotEqual((long)Module.bbc((std.x*)a), (long)Module.bbc((std.x*)b));
+        Assert.NotEqual((long)Module.bbc((std.basic_string*)a), (long)Module.bbc((std.basic_string*)b));
         Module.akb(a);
-        Assert.Equal(0L, (long)Module.bbc((std.x*)a));
-        Assert.Equal("boom", new string(Module.bbc((std.x*)b)));
+        Assert.Equal(0L, (long)Module.bbc((std.basic_string*)a));
+        Assert.Equal("boom", new string(Module.bbc((std.basic_string*)b)));
         Module.akb(b);
     }
 
@@ -20,10 +20,10 @@ public unsafe class ErrorTextTests
     public void ReadsErrorTextAndItsSignedCode()
     {
         ErrorText* t = Native.New<ErrorText>();
-        Module.bba((std.x*)t, Native.Ansi("bad"));
+        Module.bba((std.basic_string*)t, Native.Ansi("bad"));
         *((byte*)t + 28) = 5;
         ErrorString* what = Module.ajz(t, Native.New<ErrorString>());
-        Assert.Equal("bad", new string(Module.bbc((std.x*)what)));
+        Assert.Equal("bad", new string(Module.bbc((std.basic_string*)what)));
         Assert.Equal(5, Module.aka(t));
         *((byte*)t + 28) = 0xFF;
         Assert.Equal(-1, Module.aka(t));
@@ -35,8 +35,8 @@ public unsafe class ErrorTextTests
     public void ReadsOleDbAccessAndLogicErrorMessages()
     {
         OleDbAccess* access = Native.New<OleDbAccess>();
-        Module.bba((std.x*)((byte*)access + 4), Native.Ansi("no access"));
-        std.x* what = Module.apd(access, Native.New<std.x>());
+        Module.bba((std.basic_string*)((byte*)access + 4), Native.Ansi("no access"));
+        std.basic_string* what = Module.apd(access, Native.New<std.basic_string>());
         Assert.Equal("no access", new string(Module.bbc(what)));
         Module.bay(what);
         std.logic_error* error = Native.New<std.logic_error>();
