@@ -25,8 +25,7 @@ internal partial class Module
     public static unsafe CMComponent* aeb(CMComponent* b, CMComponent* r)
     {
         Module.aea((CMMarshalByRefObject*)b, (CMMarshalByRefObject*)r);
-        CMComponent* result = b;
-        return result;
+        return b;
     }
     [SpecialName]
     public static unsafe CMComponent* zx(CMComponent* b, Component o)
@@ -76,8 +75,7 @@ internal partial class Module
     public static unsafe CMProcess* aeg(CMProcess* b, CMProcess* r)
     {
         Module.aeb((CMComponent*)b, (CMComponent*)r);
-        CMProcess* result = b;
-        return result;
+        return b;
     }
     [SpecialName]
     public static unsafe CMProcess* aef(CMProcess* b, Process o)
@@ -568,8 +566,7 @@ internal partial class Module
     public static unsafe CMObject* ahm(CMObject* b, CMObject* r)
     {
         Module.ahx((ObjectRoot*)b, (ObjectRoot*)r);
-        CMObject* result = b;
-        return result;
+        return b;
     }
     [SpecialName]
     public static unsafe int ahn(CMObject* b, CMObject* r)

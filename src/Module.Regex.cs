@@ -14,11 +14,8 @@ namespace Anonymous {
         /// must stay first.
         /// </summary>
         public static unsafe ErrorString* ajz(ErrorText* @this, ErrorString* what) {
-            uint cleanup_state = 0U;
             Anonymous.Module.ajy(what, (ErrorString*)@this);
-            cleanup_state |= 1;
-            ErrorString* result = what;
-            return result;
+            return what;
         }
         
         public static unsafe int aka(ErrorText* @this) {
@@ -482,8 +479,7 @@ namespace Anonymous {
             // Assignment goes through ahm, while the copy constructors above go through zp. this
             // is returned for chaining.
             Anonymous.Module.ahm((CMObject*)@this, (CMObject*)r);
-            CMMarshalByValueComponent* result = @this;
-            return result;
+            return @this;
         }
         
         [global::System.Runtime.CompilerServices.SpecialName]
@@ -501,8 +497,7 @@ namespace Anonymous {
         [global::System.Runtime.CompilerServices.SpecialName]
         public static unsafe CMDataRow* aok(CMDataRow* @this, CMDataRow* r) {
             Anonymous.Module.ahm((CMObject*)@this, (CMObject*)r);
-            CMDataRow* result = @this;
-            return result;
+            return @this;
         }
         
         [global::System.Runtime.CompilerServices.SpecialName]
@@ -540,8 +535,7 @@ namespace Anonymous {
         [global::System.Runtime.CompilerServices.SpecialName]
         public static unsafe CMDataTable* aop(CMDataTable* @this, CMDataTable* r) {
             Anonymous.Module.aoi((CMMarshalByValueComponent*)@this, (CMMarshalByValueComponent*)r);
-            CMDataTable* result = @this;
-            return result;
+            return @this;
         }
         
         public static unsafe void aoq(CMMarshalByValueComponent* @this) {
@@ -607,13 +601,10 @@ namespace Anonymous {
         }
         
         public static unsafe std.basic_string* apd(OleDbAccess* @this, std.basic_string* what) {
-            uint cleanup_state = 0U;
             // The string sits at offset 4 of OleDbAccess. It is copied into the caller's what,
             // which is returned so the call can be chained.
             Anonymous.Module.baz(what, (std.basic_string*)((nint)@this + 4L));
-            cleanup_state |= 1;
-            std.basic_string* result = what;
-            return result;
+            return what;
         }
         
         public static unsafe void apg(CMDataTable* @this) {
@@ -807,11 +798,8 @@ namespace Anonymous {
         }
         
         public static unsafe ATL.CString* aqo(CMCapture* @this, ATL.CString* what) {
-            uint cleanup_state = 0U;
             Anonymous.Module.ads(what, Anonymous.Module.apx(@this).Value);
-            cleanup_state |= 1;
-            ATL.CString* result = what;
-            return result;
+            return what;
         }
         
         public static unsafe int aqp(CMCaptureCollection* @this) {
@@ -840,12 +828,9 @@ namespace Anonymous {
         }
         
         public static unsafe CMCaptureCollection* aqu(CMGroup* @this, CMCaptureCollection* __result) {
-            uint cleanup_state = 0U;
             Group r = Anonymous.Module.aqb(@this);
             Anonymous.Module.ald(__result, r.Captures);
-            cleanup_state |= 1;
-            CMCaptureCollection* result = __result;
-            return result;
+            return __result;
         }
         
         public static unsafe int aqv(CMGroupCollection* @this) {
@@ -867,45 +852,33 @@ namespace Anonymous {
         }
         
         public static unsafe CMGroup* aqy(CMGroupCollection* @this, CMGroup* __result, int i) {
-            uint cleanup_state = 0U;
             GroupCollection r = Anonymous.Module.aqd(@this);
             // An index outside the collection also gives a failed Group instead of throwing.
             Anonymous.Module.ale(__result, r[i]);
-            cleanup_state |= 1;
-            CMGroup* result = __result;
-            return result;
+            return __result;
         }
         
         public static unsafe CMGroup* aqy(CMGroupCollection* @this, CMGroup* __result, sbyte* name) {
-            uint cleanup_state = 0U;
             GroupCollection r = Anonymous.Module.aqd(@this);
             // The name bytes are decoded with the system ANSI code page up to the first zero byte.
             // An unknown name gives a Group whose Success is false instead of throwing, so check
             // aqt before reading the group.
             Anonymous.Module.ale(__result, r[new string(name)]);
-            cleanup_state |= 1;
-            CMGroup* result = __result;
-            return result;
+            return __result;
         }
         
         public static unsafe CMMatch* ara(CMMatch* @this, CMMatch* __result) {
-            uint cleanup_state = 0U;
             Match r = Anonymous.Module.aqf(@this);
             // When no further match exists, NextMatch returns a failed Match rather than null, so
             // loops must stop when aqt reports false.
             Anonymous.Module.alh(__result, r.NextMatch());
-            cleanup_state |= 1;
-            CMMatch* result = __result;
-            return result;
+            return __result;
         }
         
         public static unsafe CMGroupCollection* arc(CMMatch* @this, CMGroupCollection* __result) {
-            uint cleanup_state = 0U;
             Match r = Anonymous.Module.aqf(@this);
             Anonymous.Module.alg(__result, r.Groups);
-            cleanup_state |= 1;
-            CMGroupCollection* result = __result;
-            return result;
+            return __result;
         }
         
         public static unsafe int ard(CMMatchCollection* @this) {
@@ -949,54 +922,39 @@ namespace Anonymous {
         }
         
         public static unsafe CMMatch* arj(CMRegex* @this, CMMatch* __result, sbyte* input) {
-            uint cleanup_state = 0U;
             Regex r = Anonymous.Module.aqj(@this);
             Anonymous.Module.alh(__result, r.Match(new string(input)));
-            cleanup_state |= 1;
-            CMMatch* result = __result;
-            return result;
+            return __result;
         }
         
         public static unsafe CMMatch* arj(CMRegex* @this, CMMatch* __result, sbyte* input, int beg) {
-            uint cleanup_state = 0U;
             Regex r = Anonymous.Module.aqj(@this);
             // beg is a character index into the decoded string, not a byte offset into input, and
             // the two differ under a multibyte ANSI code page. A beg outside 0 to the string
             // length throws ArgumentOutOfRangeException.
             Anonymous.Module.alh(__result, r.Match(new string(input), beg));
-            cleanup_state |= 1;
-            CMMatch* result = __result;
-            return result;
+            return __result;
         }
         
         public static unsafe CMMatch* arj(CMRegex* @this, CMMatch* __result, sbyte* input, int beg, int len) {
-            uint cleanup_state = 0U;
             Regex r = Anonymous.Module.aqj(@this);
             // Only len characters starting at beg are searched. For example, beg 2 and len 3 on
             // "abcdefg" searches "cde".
             Anonymous.Module.alh(__result, r.Match(new string(input), beg, len));
-            cleanup_state |= 1;
-            CMMatch* result = __result;
-            return result;
+            return __result;
         }
         
         public static unsafe CMMatch* arj(CMMatch* __result, sbyte* input, sbyte* pattern) {
-            uint cleanup_state = 0U;
             Anonymous.Module.alh(__result, global::System.Text.RegularExpressions.Regex.Match(new string(input), new string(pattern)));
-            cleanup_state |= 1;
-            CMMatch* result = __result;
-            return result;
+            return __result;
         }
         
         public static unsafe CMMatch* ark(CMMatch* __result, sbyte* input, sbyte* pattern, int opt) {
-            uint cleanup_state = 0U;
             // opt is cast without checking. Values outside RegexOptions or disallowed combinations
             // throw ArgumentOutOfRangeException, and an invalid pattern throws ArgumentException,
             // both straight out to the caller.
             Anonymous.Module.alh(__result, global::System.Text.RegularExpressions.Regex.Match(new string(input), new string(pattern), (RegexOptions)opt));
-            cleanup_state |= 1;
-            CMMatch* result = __result;
-            return result;
+            return __result;
         }
         
         [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -1022,14 +980,11 @@ namespace Anonymous {
         }
         
         public static unsafe CMMatchCollection* arm(CMRegex* @this, CMMatchCollection* __result, sbyte* input) {
-            uint cleanup_state = 0U;
             Regex r = Anonymous.Module.aqj(@this);
             // Matches is evaluated lazily: the search advances as the collection is read, and
             // ard's Count forces it to run to the end.
             Anonymous.Module.alj(__result, r.Matches(new string(input)));
-            cleanup_state |= 1;
-            CMMatchCollection* result = __result;
-            return result;
+            return __result;
         }
         
         public static unsafe void arn(CMMatchCollection* @this) {
@@ -1037,116 +992,80 @@ namespace Anonymous {
         }
         
         public static unsafe CMMatchCollection* arm(CMRegex* @this, CMMatchCollection* __result, sbyte* input, int beg) {
-            uint cleanup_state = 0U;
             Regex r = Anonymous.Module.aqj(@this);
             Anonymous.Module.alj(__result, r.Matches(new string(input), beg));
-            cleanup_state |= 1;
-            CMMatchCollection* result = __result;
-            return result;
+            return __result;
         }
         
         public static unsafe CMMatchCollection* arm(CMMatchCollection* __result, sbyte* input, sbyte* pattern) {
-            uint cleanup_state = 0U;
             Anonymous.Module.alj(__result, global::System.Text.RegularExpressions.Regex.Matches(new string(input), new string(pattern)));
-            cleanup_state |= 1;
-            CMMatchCollection* result = __result;
-            return result;
+            return __result;
         }
         
         public static unsafe std.ey* aro(CMRegex* @this, std.ey* __result, sbyte* input) {
-            uint cleanup_state = 0U;
             Regex r = Anonymous.Module.aqj(@this);
             Anonymous.Module.asg(__result, r.Split(new string(input)));
-            cleanup_state |= 1;
-            std.ey* result = __result;
-            return result;
+            return __result;
         }
         
         public static unsafe std.ey* aro(CMRegex* @this, std.ey* __result, sbyte* input, int n) {
-            uint cleanup_state = 0U;
             Regex r = Anonymous.Module.aqj(@this);
             // n caps the number of pieces. For example, n 2 on "a,b,c" split on "," gives "a" and
             // "b,c".
             Anonymous.Module.asg(__result, r.Split(new string(input), n));
-            cleanup_state |= 1;
-            std.ey* result = __result;
-            return result;
+            return __result;
         }
         
         public static unsafe std.ey* aro(std.ey* __result, sbyte* input, sbyte* pattern) {
-            uint cleanup_state = 0U;
             // Empty pieces are kept, so splitting "a,,b" on "," gives "a", "", "b". Text captured
             // by groups in the pattern is added among the pieces.
             Anonymous.Module.asg(__result, global::System.Text.RegularExpressions.Regex.Split(new string(input), new string(pattern)));
-            cleanup_state |= 1;
-            std.ey* result = __result;
-            return result;
+            return __result;
         }
         
         public static unsafe std.ey* arp(std.ey* __result, sbyte* input, sbyte* pattern, int opt) {
-            uint cleanup_state = 0U;
             Anonymous.Module.asg(__result, global::System.Text.RegularExpressions.Regex.Split(new string(input), new string(pattern), (RegexOptions)opt));
-            cleanup_state |= 1;
-            std.ey* result = __result;
-            return result;
+            return __result;
         }
         
         public static unsafe ATL.CString* arr(CMRegex* @this, ATL.CString* what, sbyte* input, sbyte* replace) {
-            uint cleanup_state = 0U;
             Regex r = Anonymous.Module.aqj(@this);
             // replace is a substitution pattern, so "$1" inserts group 1 and a literal dollar sign
             // must be written "$$".
             Anonymous.Module.ads(what, r.Replace(new string(input), new string(replace)));
-            cleanup_state |= 1;
-            ATL.CString* result = what;
-            return result;
+            return what;
         }
         
         public static unsafe ATL.CString* arr(CMRegex* @this, ATL.CString* what, sbyte* input, sbyte* replace, int n) {
-            uint cleanup_state = 0U;
             Regex r = Anonymous.Module.aqj(@this);
             // n caps the replacements, counted from the left. For example, n 1 on "a-b-c"
             // replacing "-" with "+" gives "a+b-c", and a negative n replaces every match.
             Anonymous.Module.ads(what, r.Replace(new string(input), new string(replace), n));
-            cleanup_state |= 1;
-            ATL.CString* result = what;
-            return result;
+            return what;
         }
         
         public static unsafe ATL.CString* arr(ATL.CString* __result, sbyte* input, sbyte* pattern, sbyte* replace) {
-            uint cleanup_state = 0U;
             Anonymous.Module.ads(__result, global::System.Text.RegularExpressions.Regex.Replace(new string(input), new string(pattern), new string(replace)));
-            cleanup_state |= 1;
-            ATL.CString* result = __result;
-            return result;
+            return __result;
         }
         
         public static unsafe ATL.CString* ars(ATL.CString* __result, sbyte* input, sbyte* pattern, sbyte* replace, int opt) {
-            uint cleanup_state = 0U;
             Anonymous.Module.ads(__result, global::System.Text.RegularExpressions.Regex.Replace(new string(input), new string(pattern), new string(replace), (RegexOptions)opt));
-            cleanup_state |= 1;
-            ATL.CString* result = __result;
-            return result;
+            return __result;
         }
         
         public static unsafe std.ey* aru(CMRegex* @this, std.ey* __result) {
-            uint cleanup_state = 0U;
             Regex r = Anonymous.Module.aqj(@this);
             // Numbered groups come first, then named ones. For example, "(?<y>\d+)-(\d+)" gives
             // "0", "1", "y", where "0" is the whole match.
             Anonymous.Module.asg(__result, r.GetGroupNames());
-            cleanup_state |= 1;
-            std.ey* result = __result;
-            return result;
+            return __result;
         }
         
         public static unsafe std.ez* arv(CMRegex* @this, std.ez* __result) {
-            uint cleanup_state = 0U;
             Regex r = Anonymous.Module.aqj(@this);
             Anonymous.Module.ash(__result, r.GetGroupNumbers());
-            cleanup_state |= 1;
-            std.ez* result = __result;
-            return result;
+            return __result;
         }
         
         /// <summary>
@@ -1180,13 +1099,10 @@ namespace Anonymous {
         }
         
         public static unsafe ATL.CString* arw(CMRegex* @this, ATL.CString* what, int i) {
-            uint cleanup_state = 0U;
             Regex r = Anonymous.Module.aqj(@this);
             // A number that names no group gives an empty name rather than an exception.
             Anonymous.Module.ads(what, r.GroupNameFromNumber(i));
-            cleanup_state |= 1;
-            ATL.CString* result = what;
-            return result;
+            return what;
         }
     }
 }

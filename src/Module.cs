@@ -490,12 +490,9 @@ static partial class Module
 	public static unsafe ATL.CString* abg(CMDataBinding* __this,
 	                                      ATL.CString* pString)
 	{
-		uint NTERR_SAFE_SWITCH = 0;
-		
 		ads(pString,
 		    ((CDSCLib.IDataBinding) (aan(__this))).Name);
 		
-		NTERR_SAFE_SWITCH |= 1;
 		return pString;
 	}
 
@@ -506,12 +503,9 @@ static partial class Module
 	public static unsafe CMColumn* abh(CMDataBinding* __this,
 	                                   CMColumn* pColumn)
 	{
-		uint NTERR_SAFE_SWITCH = 0;
-		
 		aai((CMColumn*) (pColumn),
 		    ((CDSCLib.IDataBinding) (aan(__this))).Column);
 		
-		NTERR_SAFE_SWITCH |= 1;
 		return pColumn;
 	}
 
@@ -537,8 +531,6 @@ static partial class Module
 	                                        CMDataBinding* pDataBinding,
 	                                        int i)
 	{
-		uint NTERR_SAFE_SWITCH = 0;
-		
 		// The collection indexer takes an object, so the int position is boxed before the lookup.
 		object index = null;
 		index = i;
@@ -546,7 +538,6 @@ static partial class Module
 		aal((CMDataBinding*) (pDataBinding),
 		    ((CDSCLib.IDataBindings) (aaq(__this)))[index]);
 		
-		NTERR_SAFE_SWITCH |= 1;
 		return pDataBinding;
 	}
 
@@ -560,12 +551,9 @@ static partial class Module
 	/// </summary>
 	public static unsafe CMDataBindings* abm(CMCommand* __this, CMDataBindings* pDataBindings)
 	{
-		uint NTERR_SAFE_SWITCH = 0;
-		
 		aao((CMDataBindings*) (pDataBindings),
 		    ((CDSCLib.ICommand) (aat(__this))).DataBindings);
 		
-		NTERR_SAFE_SWITCH |= 1;
 		return pDataBindings;
 	}
 
@@ -590,15 +578,12 @@ static partial class Module
 	                                    CMCommand* pCommand,
 	                                    int i)
 	{
-		uint NTERR_SAFE_SWITCH = 0;
-		
 		object index = null;
 		index = i;
 		
 		aar((CMCommand*) (pCommand),
 		    ((CDSCLib.ICommands) (aaw(__this)))[index]);
 		
-		NTERR_SAFE_SWITCH |= 1;
 		return pCommand;
 	}
 
@@ -612,12 +597,9 @@ static partial class Module
 	/// </summary>
 	public static unsafe CMCommands* abr(CMSource* __this, CMCommands* pCommands)
 	{
-		uint NTERR_SAFE_SWITCH = 0;
-		
 		aau((CMCommands*) (pCommands),
 		    ((CDSCLib.ISource) (aay(__this))).Commands);
 		
-		NTERR_SAFE_SWITCH |= 1;
 		return pCommands;
 	}
 
