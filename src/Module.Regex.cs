@@ -74,9 +74,9 @@ namespace Anonymous {
         public static unsafe ATL.CComBSTR* ako(ATL.CComBSTR* @this, ATL.CComBSTR* src) {
             *(int*)@this = Anonymous.Module.akp(src);
             // A null result is an error only when the source was non-null, because copying a null
-            // BSTR legitimately gives null. In that case yx receives the fixed HRESULT constant.
+            // BSTR legitimately gives null. In that case yx receives E_OUTOFMEMORY.
             if (!Anonymous.Module.akq(src) && *(int*)@this == 0) {
-                Anonymous.Module.yx(unchecked((int)2147942414U));
+                Anonymous.Module.yx(unchecked((int)E_OUTOFMEMORY));
             }
             
             return @this;
