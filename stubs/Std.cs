@@ -1,6 +1,6 @@
-// Stand-in for the C++ standard library types the module uses: std::string (basic_string, 28 bytes),
-// logic_error, the vectors and their allocators and iterators, the iterator tags, and the stream
-// sentries.
+// Stand-in for the C++ standard library types the module uses: std::string (basic_string, 28
+// bytes), logic_error, the vectors and their allocators and iterators, the iterator tags, and the
+// stream sentries.
 using System.Runtime.InteropServices;
 
 namespace std
